@@ -25,7 +25,7 @@ namespace CineStripScanner {
     /// </summary>
     public class CineStripScanner : System.Windows.Forms.Form {
         // directory of the running executable
-        public static string installationDirectory = System.IO.Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName).Trim();
+        public static string installationDirectory = Application.StartupPath.Trim();
         public static System.Globalization.CultureInfo pgmCI = new CultureInfo("en-US", false);
         public static System.Globalization.CultureInfo myCIclone = (CultureInfo)pgmCI.Clone();
         public const string bs = "\\";
@@ -252,7 +252,8 @@ namespace CineStripScanner {
         
         /// <summary>
         /// Stores the start-up arguments before PrepareComponent reads them. The decimal separator
-        /// of the current culture is copied into myCIclone afterwards.
+        /// of the current culture is set and copied into myCIclone first, because PrepareComponent
+        /// reads the parameter file, which needs it.
         /// </summary>
         public CineStripScanner(String aLang, String aProjectID, String aBaseFolder, String aNoFirstStrip,
             String aNoRequestedScans) {
@@ -263,11 +264,11 @@ namespace CineStripScanner {
             theNoFirstStrip = aNoFirstStrip;
             theNoRequestedScans = aNoRequestedScans;
             InitializeComponent();
-            PrepareComponent();
             curCult = CultureInfo.CurrentCulture;
             NumberFormatInfo currentInfo = curCult.NumberFormat;
             decSep = currentInfo.NumberDecimalSeparator;
             myCIclone.NumberFormat.NumberDecimalSeparator = decSep;
+            PrepareComponent();
         }
 
         /// <summary>
@@ -294,7 +295,6 @@ namespace CineStripScanner {
             }
             cM.setLanguageValues(specifiedLanguage, installationDirectory);
             GC.Collect();
-            GC.WaitForFullGCComplete();
 
             // Without a base folder argument, the last non-empty line of FilmProjDir.txt wins. A
             // missing or unreadable file leaves the folder blank.
@@ -334,6 +334,11 @@ namespace CineStripScanner {
             Text = "Cine Strip Scanner " + actVersion;               
             InitializeValues(specifiedLanguage);
             projectsId = theProjectID;
+            // A project file that is still open is written and closed before it is opened again.
+            if (theParmFile != null) {
+                theParmFile.WriteParmFile();
+                theParmFile.CloseParmFile();
+            }
 
             tBxProjectId.Text = projectsId;
             if (projectsId.Trim().Length < 1) {
@@ -342,8 +347,8 @@ namespace CineStripScanner {
                 btnAdjust.Enabled = false;
             }
             else {
-                // actProjectFolder is still empty here, because it is set further down from
-                // projectsFolder and projectsId.
+                actProjectFolder = projectsFolder + @"\" + projectsId.Trim();
+                provideStripDirectory(projectsFolder, projectsId);
                 theParmFile = new ParameterFile(actProjectFolder);
                 LoadParmFileValues(theParmFile);
             }
@@ -1250,7 +1255,7 @@ namespace CineStripScanner {
                 tBxMessages.Text = cM.getMessage(13) + " " + cM.getMessage(15);
             }
             else {
-                _theMoveCmd = prepareArduino(cycles, delay, correction, isFullstep, false);
+                _theMoveCmd = prepareArduino(cycles, delay, correction, isFullstep, true);
                 MoveParms mp = new MoveParms(_theMoveCmd, transportTime);
                 Thread toLeftThread = new Thread(triggerArduino);
                 // passing value into thread
@@ -1275,7 +1280,7 @@ namespace CineStripScanner {
                 tBxMessages.Text = cM.getMessage(13) + " " + cM.getMessage(15);
             }
             else {
-                _theMoveCmd = prepareArduino(cycles, delay, correction, isFullstep, true);
+                _theMoveCmd = prepareArduino(cycles, delay, correction, isFullstep, false);
                 MoveParms mp = new MoveParms(_theMoveCmd, transportTime);
                 Thread toRightThread = new Thread(triggerArduino);
                 // passing value into thread
@@ -1297,7 +1302,7 @@ namespace CineStripScanner {
         private void btnEnter_Click(object sender, EventArgs e) {
             projectsId = tBxProjectId.Text.Trim();
             if (projectsId.Length != 4) {
-                tBxMessages.Text = cM.getConstant(5);
+                tBxMessages.Text = cM.getMessage(5);
                 btnAdjust.Enabled = false;
             }
             else {
@@ -1313,6 +1318,7 @@ namespace CineStripScanner {
                 testscanPreviewToolStripMenuItem.Enabled = false;
                 startScanningToolStripMenuItem.Enabled = false;
                 if(theParmFile == null) {
+                    provideStripDirectory(projectsFolder, projectsId);
                     theParmFile = new ParameterFile(actProjectFolder);
                     LoadParmFileValues(theParmFile);
                 }
@@ -1681,7 +1687,6 @@ namespace CineStripScanner {
         private void startScanning(int nextScanned) {
             int lenFolderName = projectsFolder.Length;
             GC.Collect(2);
-            GC.WaitForFullGCComplete();
 
             if (_scanStatus == 'T') {
                 lBxProgress.Items.Insert(0, (_actualTime + "  -  " + cM.getMessage(63)));
@@ -2005,8 +2010,6 @@ namespace CineStripScanner {
             }
             catch (Exception ex) {
                 GC.Collect();
-                GC.WaitForFullGCApproach();
-                GC.WaitForFullGCComplete();
                 GC.WaitForPendingFinalizers();
                 MessageBox.Show("2231 AcquireError " + ex.Message, ex.GetType().Name,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -128,6 +128,8 @@ namespace CineStripScanner
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "CineStripScannerHelp";
             this.Text = "CineStripScanner Help";
+            this.Load += new System.EventHandler(this.HelpForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HelpForm_Closing);
             this.ResumeLayout(false);
         }
 

@@ -64,8 +64,9 @@ namespace CineStripScanner
             }
             catch (Exception)
             {
-                 // The fallback path is built from the full file path, not a folder.
-                 file = new StreamReader(aPath + "\\Const_EN.txt");
+                 // Falls back to the English file in the same folder; the second pass reads it too.
+                 aPath = aPath.Substring(0, aPath.LastIndexOf(bs)) + "\\Const_EN.txt";
+                 file = new StreamReader(aPath);
             }
  
             try
@@ -98,7 +99,6 @@ namespace CineStripScanner
             allMessages = new String[maxTotal];
             allConstants = new String[maxFixed];
             
-            // A missing file throws here without being caught, unlike in the first pass.
             file = new StreamReader(aPath);
             try
             {

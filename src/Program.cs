@@ -61,7 +61,6 @@ namespace CineStripScanner
             }
             // Forces a full collection and runs finalizers before the main form is created.
             GC.Collect();
-            GC.WaitForFullGCComplete();
             GC.WaitForPendingFinalizers();
 
             Application.EnableVisualStyles();

@@ -56,10 +56,11 @@ namespace CineStripScanner
                 };
             };
             // Setting SelectedIndex raises selectedIndexChanged, which overwrites selectedLanguage
-            // with the first listed code and reloads constants before the passed-in aLang is
-            // applied below. With an empty list, index 0 throws.
+            // with the first listed code and reloads constants, so the passed-in aLang is
+            // restored below. With an empty list, index 0 throws.
             cBxAvailableLanguages.SelectedIndex = 0;
             cBxAvailableLanguages.SelectedItem = availableLanguages[0];
+            selectedLanguage = aLang;
             // Runs after the SelectedIndex assignment so the labels show the language passed in,
             // not the first combo entry.
             theLangConst.setLanguageValues(aLang,CineStripScanner.installationDirectory);
@@ -122,7 +123,7 @@ namespace CineStripScanner
             };
             if (CineStripScanner.theTransDefWindow != null)
             {
-                CineStripScanner.theTransDefWindow.InitializeValues(); 
+                CineStripScanner.theTransDefWindow.InitializeLabels();
                 CineStripScanner.theTransDefWindow.TopMost = true;
                 CineStripScanner.theTransDefWindow.Show();
             };

@@ -315,6 +315,7 @@ namespace CineStripScanner
 			tBxNoFrames.Name = "tBxNoFrames";
 			tBxNoFrames.Size = new System.Drawing.Size(31, 21);
 			tBxNoFrames.TabIndex = 35;
+			tBxNoFrames.Leave += new System.EventHandler(this.tBxNoFrames_Leave);
 			// 
 			// tBxResolution
 			// 
@@ -459,6 +460,7 @@ namespace CineStripScanner
 			rBxUnitInchs.TabStop = true;
 			rBxUnitInchs.Text = "inch";
 			rBxUnitInchs.UseVisualStyleBackColor = true;
+			rBxUnitInchs.CheckedChanged += new System.EventHandler(this.rBxUnitInchs_CheckedChanged);
 			// 
 			// rBxUnitMM
 			// 
@@ -471,6 +473,7 @@ namespace CineStripScanner
 			rBxUnitMM.Text = "mm";
 			rBxUnitMM.UseVisualStyleBackColor = true;
 			rBxUnitMM.CheckedChanged += new System.EventHandler(this.rBxUnitCheckCanged);
+			rBxUnitMM.Click += new System.EventHandler(this.rBxUnitMM_Click);
 			// 
 			// tBxOverlapFrames
 			// 
