@@ -136,8 +136,8 @@ namespace CineStripScanner
                 CineStripScanner.theAboutWindow.InitializeValues();
                 CineStripScanner.theAboutWindow.TopMost = true;
             };
-            // Disposing closes the dialog; it is not reused afterwards.
-            Dispose();
+            // Closing ends the modal dialog; it is not reused afterwards.
+            Close();
         }
 
         protected override void Dispose(bool disposing)

@@ -67,7 +67,8 @@ namespace CineStripScanner.Tests
         {
             object item = Get<object>(form, name);
             if (item is Button) ((Button)item).PerformClick();
-            else ((ToolStripItem)item).PerformClick();
+            else if (item is ToolStripItem) ((ToolStripItem)item).PerformClick();
+            else item.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
             Pump(() => false, 50);
         }
 
@@ -77,9 +78,9 @@ namespace CineStripScanner.Tests
         protected static void Enter(Form form, string name, string text)
         {
             Control box = Get<Control>(form, name);
-            form.ActiveControl = box;
+            box.Focus();
             box.Text = text;
-            form.ActiveControl = null;
+            form.SelectNextControl(box, true, true, true, true);
             Pump(() => false, 50);
         }
 

@@ -1,0 +1,116 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CineStripScanner.Tests
+{
+    public class ScannerSettingsTests : Ui
+    {
+        private ScannerSettings OpenDialog(string settings)
+        {
+            Project("ABCD", settings + "stripsToProcess=1;Fullstep=false;numberSprockets=12;stepsPerRevolution=200;");
+            Start("EN", "ABCD", Folder);
+            Click(Main, "selectScannerToolStripMenuItem");
+            Click(Main, "scannersettingsToolStripMenuItem");
+            return CineStripScanner.theScannerSettingsWindow;
+        }
+
+        private static double Number(string aValue)
+        {
+            return double.Parse(aValue, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void FilmAndVideoTypeGiveTheResolution()
+        {
+            ScannerSettings dialog = OpenDialog("filmType=1;videoType=1;");
+            Get<RadioButton>(dialog, "rBxS8").Checked = true;
+            Get<RadioButton>(dialog, "rBx720P").Checked = true;
+
+            Assert.Equal("4400", Text(dialog, "tBxResolution"));
+            Assert.Equal("4400", Main.theParmFile.GetParmFieldAsString("stripResolution"));
+        }
+
+        [Fact]
+        public void FramesAndOverlapGiveTheStripLengthAndTheCycles()
+        {
+            ScannerSettings dialog = OpenDialog("filmType=2;videoType=2;");
+            Enter(dialog, "tBxNoFrames", "6");
+            Assert.Equal("25", Text(dialog, "tBxCyclesToMove"));
+            Enter(dialog, "tBxOverlapFrames", "1");
+
+            Assert.Equal(8 * 4.22, Number(Text(dialog, "tBxStripLength")), 3);
+            Assert.Equal(8 * 4.22, Number(Main.theParmFile.GetParmFieldAsString("stripLength")), 3);
+        }
+
+        [Fact]
+        public void InchConvertsTheStoredOffsets()
+        {
+            ScannerSettings dialog = OpenDialog("units=mm;stripFromTop=25.4;");
+            Get<RadioButton>(dialog, "rBxUnitInchs").Checked = true;
+
+            Assert.Equal(1.0, Number(Main.theParmFile.GetParmFieldAsString("stripFromTop")), 2);
+            Assert.Equal(Main.theParmFile.GetParmFieldAsString("stripFromTop"), Text(dialog, "tBxFromTop"));
+            Assert.Equal("inchs", Main.theParmFile.GetParmFieldAsString("units"));
+        }
+
+        [Fact]
+        public void ImageFormatAndSharpeningAreStored()
+        {
+            ScannerSettings dialog = OpenDialog("useUSM=on;usmRadius=3.000;usmContrast=2.000;usmThreshold=5;");
+            Get<ComboBox>(dialog, "cBxImgFormat").SelectedIndex = 1;
+            Assert.Equal("png", Main.theParmFile.GetParmFieldAsString("imageFormat"));
+            Assert.True(Get<TextBox>(dialog, "tbxRadius").Visible);
+
+            Click(dialog, "rBxUSM");
+            Assert.Equal("off", Main.theParmFile.GetParmFieldAsString("useUSM"));
+            Assert.False(Get<TextBox>(dialog, "tbxRadius").Visible);
+            Assert.False(Get<TextBox>(dialog, "tbxThreshold").Visible);
+        }
+
+        [Fact]
+        public void VerifyWithAMissingOffsetGivesTheMessageAndKeepsReturnDisabled()
+        {
+            ScannerSettings dialog = OpenDialog("stripNoFrames=6;overlapFrames=1;stripFromTop=10;stripFromLeft=20;");
+            Get<TextBox>(dialog, "tBxFromTop").Text = "";
+            Click(dialog, "btnVerify");
+
+            Assert.Equal(CineStripScanner.cM.getConstant(91), Text(dialog, "tBxMessages"));
+            Assert.False(Get<Button>(dialog, "btnReturn").Enabled);
+            Assert.Null(ScannerSettings.aPosVerDialog);
+        }
+
+        [Fact]
+        public void VerifyStoresAndShowsThePositionAndReturnFillsTheMoveBox()
+        {
+            ScannerSettings dialog = OpenDialog("stripNoFrames=6;overlapFrames=1;stripFromTop=10;stripFromLeft=20;");
+            Click(dialog, "btnVerify");
+
+            Assert.Equal(CineStripScanner.cM.getMessage(16), Text(dialog, "tBxMessages"));
+            Assert.Equal("25", Main.theParmFile.GetParmFieldAsString("numberCycles"));
+            Assert.Equal("4400", Main.theParmFile.GetParmFieldAsString("stripResolution"));
+            Assert.Equal(215.9, Number(Main.theParmFile.GetParmFieldAsString("tpuWidth")), 0);
+            PositionVerification position = ScannerSettings.aPosVerDialog;
+            Assert.True(position.Visible);
+            Click(position, "btnReturn");
+            Assert.False(position.Visible);
+
+            Click(dialog, "btnReturn");
+            Assert.Equal("25", Text(Main, "tBxAdvance"));
+            Assert.Equal("M", Text(Main, "lblST"));
+            Assert.Contains("numberCycles=25;", File.ReadAllText(Path.Combine(Folder, "ABCD", "parmINI.txt")));
+            Assert.Null(CineStripScanner.theScannerSettingsWindow);
+        }
+
+        [Fact]
+        public void TransportButtonOpensTransportSettings()
+        {
+            ScannerSettings dialog = OpenDialog("");
+            Click(dialog, "btnTransport");
+
+            Assert.True(CineStripScanner.theTransDefWindow.Visible);
+        }
+    }
+}
