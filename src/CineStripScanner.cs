@@ -382,6 +382,9 @@ namespace CineStripScanner {
                     else {
                         tBxNoFirstStrip.Text = theNoFirstStrip.Trim();
                     }
+                    if (theNoRequestedScans.Trim().Length > 0) {
+                        tBxNoScansToDo.Text = theNoRequestedScans.Trim();
+                    }
                     // theParmFile is null in this branch when projectsId is blank, so
                     // GetParmFieldAsString would throw.
                     if (theParmFile.GetParmFieldAsString("Fullstep").Trim().Length < 1) {
@@ -1115,9 +1118,9 @@ namespace CineStripScanner {
             DateTime actDateTime = DateTime.Now;
             if (_scanStatus == 'P') {
                 _scanStatus = 'R';
-                // actstripProcessedInt was already incremented after the last scan, so + 1 skips
-                // one number.
-                startScanning(actstripProcessedInt + 1);
+                // actstripProcessedInt was already incremented after the last scan, so it names
+                // the next strip.
+                startScanning(actstripProcessedInt);
             }
         }
 

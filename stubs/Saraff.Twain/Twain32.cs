@@ -1,9 +1,10 @@
 // STAND-IN: this is not the TWAIN library, and no scanner is behind it. It stands in for the
 // scanner and its TWAIN library, which this machine lacks, with only the members that
 // CineStripScanner calls. It offers one source; each acquisition draws an RGB strip whose pixel
-// size is ImageLayout (inches) times the resolution set, and posts EndXfer and AcquireCompleted
-// through the Parent form's message loop, as a data source does.
+// size is ImageLayout (inches) times the resolution set, and delivers EndXfer and AcquireCompleted
+// after a short scan time through the message loop, as a data source does.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -59,6 +60,7 @@ namespace Saraff.Twain
     public class Twain32 : Component
     {
         private int _state = 1;
+        private List<Timer> _transfers = new List<Timer>();
 
         public string AppProductName { get; set; }
         public Form Parent { get; set; }
@@ -111,24 +113,38 @@ namespace Saraff.Twain
             return "Stand-in TPU Scanner";
         }
 
+        /// <summary>
+        /// The strip arrives as a scanner delivers it: after a short scan time, through the
+        /// message loop of the Parent form's thread, which handles clicks in the meantime.
+        /// </summary>
         public void Acquire()
         {
-            if (_state < 4)
+            Image anImage = _state < 4 ? null : DrawStrip();
+            Timer transfer = new Timer();
+            transfer.Interval = 100;
+            transfer.Tick += delegate
             {
-                Post(delegate { if (AcquireError != null) AcquireError(this, new AcquireErrorEventArgs()); });
-                return;
-            }
-            Image anImage = DrawStrip();
-            Post(delegate
-            {
+                transfer.Dispose();
+                _transfers.Remove(transfer);
+                if (anImage == null)
+                {
+                    if (AcquireError != null) AcquireError(this, new AcquireErrorEventArgs());
+                    return;
+                }
                 if (EndXfer != null) EndXfer(this, new EndXferEventArgs(anImage));
                 if (AcquireCompleted != null) AcquireCompleted(this, EventArgs.Empty);
-            });
+            };
+            _transfers.Add(transfer);
+            transfer.Start();
         }
 
-        private void Post(MethodInvoker anAction)
+        protected override void Dispose(bool disposing)
         {
-            Parent.BeginInvoke(anAction);
+            foreach (Timer transfer in _transfers)
+            {
+                transfer.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void SetState(int aState)
