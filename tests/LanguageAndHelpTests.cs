@@ -6,6 +6,7 @@ using Xunit;
 
 namespace CineStripScanner.Tests
 {
+    [Collection("ui")]
     public class LanguageAndHelpTests : Ui
     {
         private void ChangeLanguage(string aCode)
@@ -22,7 +23,6 @@ namespace CineStripScanner.Tests
         [Fact]
         public void ChangeToGermanAndBackRelabelsTheMainWindowAndTransportSettings()
         {
-            StartArduino();
             Project("ABCD", "selectedPort=" + Port + ";stepDelay=12;stripsToProcess=1;");
             Start("EN", "ABCD", Folder);
             Click(Main, "selectScannerToolStripMenuItem");

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace CineStripScanner.Tests
 {
+    [Collection("ui")]
     public class ProjectTests : Ui
     {
         public static string Constant(string aLanguage, int anIndex)

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace CineStripScanner.Tests
 {
+    [Collection("ui")]
     public class ScannerSettingsTests : Ui
     {
         private ScannerSettings OpenDialog(string settings)

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace CineStripScanner.Tests
 {
+    [Collection("ui")]
     public class ScanningTests : Ui
     {
         private const string Settings = "imageFormat=jpg;jpgQuality=90;useUSM=off;usmRadius=3.000;usmContrast=2.000;usmThreshold=5;units=mm;stripHeight=7.8;stripLength=33.76;stripFromTop=10;stripFromLeft=20;stripResolution=400;stripNoFrames=6;overlapFrames=1;tpuWidth=215.900;numberCycles=4;stepDelay=12;Fullstep=false;videoType=2;filmType=2;selectedPort=" + Port + ";stripsToProcess=1;";
@@ -19,7 +20,7 @@ namespace CineStripScanner.Tests
 
         private string StartWithScanner(string settings, string first, string scans)
         {
-            string before = StartArduino();
+            string before = ReadArduinoLog();
             Project("ABCD", settings);
             Start("EN", "ABCD", Folder, first, scans);
             Click(Main, "selectScannerToolStripMenuItem");

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace CineStripScanner.Tests
 {
+    [Collection("ui")]
     public class TransportTests : Ui
     {
         private const string Settings = "selectedPort=" + Port + ";stepDelay=12;timeCorrection=1000;singleCycle=100;Fullstep=false;numberSprockets=16;stepsPerRevolution=200;stripsToProcess=1;";
@@ -11,7 +12,7 @@ namespace CineStripScanner.Tests
         [Fact]
         public void MoveButtonsSendTheCommandForTheCyclesInTheBox()
         {
-            string before = StartArduino();
+            string before = ReadArduinoLog();
             Project("ABCD", Settings);
             Start("EN", "ABCD", Folder);
             Get<TextBox>(Main, "tBxAdvance").Text = "4";
@@ -25,7 +26,7 @@ namespace CineStripScanner.Tests
         [Fact]
         public void MoveButtonsWithZeroCyclesGiveTheMessageAndSendNothing()
         {
-            string before = StartArduino();
+            string before = ReadArduinoLog();
             Project("ABCD", Settings);
             Start("EN", "ABCD", Folder);
             Get<TextBox>(Main, "tBxAdvance").Text = "0";
@@ -40,7 +41,6 @@ namespace CineStripScanner.Tests
 
         private TransportDefinition OpenDialog()
         {
-            StartArduino();
             Project("ABCD", Settings);
             Start("EN", "ABCD", Folder);
             Click(Main, "selectScannerToolStripMenuItem");

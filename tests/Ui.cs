@@ -6,10 +6,34 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace CineStripScanner.Tests
 {
+    /// <summary>
+    /// The Arduino stand-in for all tests: it listens on Ui.Port and logs to Ui.ArduinoLog.
+    /// </summary>
+    public class Arduino : IDisposable
+    {
+        private readonly Process socat;
+
+        public Arduino()
+        {
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/arduino/arduino.sh"));
+            File.Delete(Ui.Port);
+            socat = Process.Start(new ProcessStartInfo("sh", script + " " + Ui.Port + " " + Ui.ArduinoLog) { UseShellExecute = false });
+            Ui.Pump(() => File.Exists(Ui.Port) && File.Exists(Ui.ArduinoLog), 5000);
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+        }
+    }
+
+    [Xunit.CollectionDefinition("ui")]
+    public class UiCollection : Xunit.ICollectionFixture<Arduino>
+    {
+    }
+
     /// <summary>
     /// Builds the main window as Program.Main does, with the projects in a new temporary folder,
     /// and drives its controls. The Arduino stand-in listens on Port and logs to ArduinoLog.
@@ -18,7 +42,6 @@ namespace CineStripScanner.Tests
     {
         public const string Port = "/dev/ttyUSB9";
         public static readonly string ArduinoLog = Path.Combine(Path.GetTempPath(), "cinestrip-tests-arduino.log");
-        private static Process arduino;
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "cinestrip-" + Guid.NewGuid().ToString("N"));
         protected CineStripScanner Main;
 
@@ -84,7 +107,7 @@ namespace CineStripScanner.Tests
             Pump(() => false, 50);
         }
 
-        protected static bool Pump(Func<bool> until, int milliseconds = 20000)
+        public static bool Pump(Func<bool> until, int milliseconds = 20000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!until() && watch.ElapsedMilliseconds < milliseconds)
@@ -108,15 +131,8 @@ namespace CineStripScanner.Tests
             Click(form, name);
         }
 
-        protected static string StartArduino()
+        protected static string ReadArduinoLog()
         {
-            if (arduino == null)
-            {
-                string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/arduino/arduino.sh"));
-                arduino = Process.Start(new ProcessStartInfo("sh", script + " " + Port + " " + ArduinoLog) { UseShellExecute = false });
-                AppDomain.CurrentDomain.ProcessExit += delegate { arduino.Kill(); };
-                Pump(() => File.Exists(Port) && File.Exists(ArduinoLog), 5000);
-            }
             return File.ReadAllText(ArduinoLog);
         }
 
