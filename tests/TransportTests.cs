@@ -9,12 +9,18 @@ namespace CineStripScanner.Tests
     {
         private const string Settings = "selectedPort=" + Port + ";stepDelay=12;timeCorrection=1000;singleCycle=100;Fullstep=false;numberSprockets=16;stepsPerRevolution=200;stripsToProcess=1;";
 
-        [Fact]
-        public void MoveButtonsSendTheCommandForTheCyclesInTheBox()
+        private string StartProject()
         {
             string before = ReadArduinoLog();
             Project("ABCD", Settings);
             Start("EN", "ABCD", Folder);
+            return before;
+        }
+
+        [Fact]
+        public void MoveButtonsSendTheCommandForTheCyclesInTheBox()
+        {
+            string before = StartProject();
             Get<TextBox>(Main, "tBxAdvance").Text = "4";
 
             Click(Main, "btnToRight");
@@ -26,9 +32,7 @@ namespace CineStripScanner.Tests
         [Fact]
         public void MoveButtonsWithZeroCyclesGiveTheMessageAndSendNothing()
         {
-            string before = ReadArduinoLog();
-            Project("ABCD", Settings);
-            Start("EN", "ABCD", Folder);
+            string before = StartProject();
             Get<TextBox>(Main, "tBxAdvance").Text = "0";
 
             Click(Main, "btnToRight");
@@ -41,8 +45,7 @@ namespace CineStripScanner.Tests
 
         private TransportDefinition OpenDialog()
         {
-            Project("ABCD", Settings);
-            Start("EN", "ABCD", Folder);
+            StartProject();
             Click(Main, "selectScannerToolStripMenuItem");
             Click(Main, "transportSettingsToolStripMenuItem");
             return CineStripScanner.theTransDefWindow;

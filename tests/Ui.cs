@@ -138,7 +138,7 @@ namespace CineStripScanner.Tests
 
         protected static string ArduinoLines(string before, int count)
         {
-            Pump(() => File.ReadAllText(ArduinoLog).Length > before.Length && File.ReadAllText(ArduinoLog).Split('\n').Length - before.Split('\n').Length >= count, 5000);
+            Pump(() => File.ReadAllText(ArduinoLog).Substring(before.Length).Count(c => c == '\n') >= count, 5000);
             return File.ReadAllText(ArduinoLog).Substring(before.Length);
         }
 
