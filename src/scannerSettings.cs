@@ -72,7 +72,7 @@ namespace CineStripScanner
 		private string[] _availFrameHeightMM
 			= { "0", "3.82", "4.220", "6.5", "7.42", "18.0" };
 		private float[] _availFrameHeightInchF
-			= { 0.0f, 1.504f, 0.1661f, 0.2561f, 0.2923f, 0.7092f };
+			= { 0.0f, 0.1504f, 0.1661f, 0.2561f, 0.2923f, 0.7092f };
 		private string[] _availFrameHeightInch
 			= { "0", "1.504", "0.1661", "0.2561", "0.2923", "0.7092" };
 		
@@ -155,6 +155,7 @@ namespace CineStripScanner
 					_selDimension = -1;
 				}
 			}
+			_initialUnitChange = false;
 			EvaluateTPUWidth(_selDimension);
 			
 			// field 'filmType
@@ -445,6 +446,7 @@ namespace CineStripScanner
 			{
 				_theParent.theParmFile.SetParmFieldFromString("inchs", "units");
 			}
+			_selectedUnits = _theParent.theParmFile.GetParmFieldAsString("units");
 			if (!_initialUnitChange)
 			{
 				convertFields(_selDimension);
@@ -540,7 +542,7 @@ namespace CineStripScanner
 			{
 				_selStripLengthDouble = stripLength * 0.03937000036239624;
 			}
-			stripLengthS = Convert.ToString(stripLength);
+			stripLengthS = Convert.ToString(_selStripLengthDouble);
 			if (stripLengthS.Length == 0)
 			{
 				stripLengthS = "0";
@@ -663,7 +665,7 @@ namespace CineStripScanner
 			float tpuWidth = 0.0f;
 			float maxTpuWidthMM = 225.0f;
 			float minTpuWidthMM = 50.0f;
-			float maxTpuWidthInch = 8.26f;
+			float maxTpuWidthInch = 8.86f;
 			float minTpuWidthInch = 2.0f;
 
 			double temp = 0.0;

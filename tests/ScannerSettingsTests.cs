@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,14 +49,38 @@ namespace CineStripScanner.Tests
         }
 
         [Fact]
-        public void InchConvertsTheStoredOffsets()
+        public void InchIsVerifiedStoredAndScansTheSameStripAsMm()
         {
-            ScannerSettings dialog = OpenDialog("units=mm;stripFromTop=25.4;");
+            ScannerSettings dialog = OpenDialog("units=mm;filmType=1;videoType=1;stripNoFrames=6;overlapFrames=1;stripFromTop=25.4;stripFromLeft=20;imageFormat=jpg;useUSM=off;stepDelay=12;selectedPort=" + Port + ";");
             Get<RadioButton>(dialog, "rBxUnitInchs").Checked = true;
+            Assert.Equal(1.0, Number(Text(dialog, "tBxFromTop")), 2);
+            Click(dialog, "btnVerify");
+            Assert.Equal(CineStripScanner.cM.getMessage(16), Text(dialog, "tBxMessages"));
+            Click(dialog, "btnReturn");
 
-            Assert.Equal(1.0, Number(Main.theParmFile.GetParmFieldAsString("stripFromTop")), 2);
-            Assert.Equal(Main.theParmFile.GetParmFieldAsString("stripFromTop"), Text(dialog, "tBxFromTop"));
-            Assert.Equal("inchs", Main.theParmFile.GetParmFieldAsString("units"));
+            string ini = File.ReadAllText(Path.Combine(Folder, "ABCD", "parmINI.txt"));
+            Assert.Contains("units=inchs;", ini);
+            Assert.Contains("stripFromTop=" + Main.theParmFile.GetParmFieldAsString("stripFromTop") + ";", ini);
+            Assert.Equal(8 * 3.82 * 0.03937, Number(Main.theParmFile.GetParmFieldAsString("stripLength")), 3);
+            Assert.Equal(7.8 * 0.03937, Number(Main.theParmFile.GetParmFieldAsString("stripHeight")), 3);
+            Get<TextBox>(Main, "tBxNoFirstStrip").Text = "0001";
+            Click(Main, "btnTest");
+            Assert.True(Pump(() => Get<ListBox>(Main, "lBxProgress").Items.Cast<object>().Any(i => i.ToString().EndsWith(CineStripScanner.cM.getMessage(63)))));
+            using (Image strip = Image.FromFile(Path.Combine(Folder, "ABCD", "STRIPS", "ABCD0001.jpg")))
+            {
+                Assert.InRange(strip.Width, Math.Round(8 * 3.82 * 0.03937 * 4000) - 1, Math.Round(8 * 3.82 * 0.03937 * 4000) + 1);
+                Assert.InRange(strip.Height, Math.Round(7.8 * 0.03937 * 4000) - 1, Math.Round(7.8 * 0.03937 * 4000) + 1);
+            }
+
+            Click(Main, "scannersettingsToolStripMenuItem");
+            dialog = CineStripScanner.theScannerSettingsWindow;
+            Assert.True(Get<RadioButton>(dialog, "rBxUnitInchs").Checked);
+            Assert.Equal(1.0, Number(Text(dialog, "tBxFromTop")), 2);
+            Click(dialog, "rBxUnitMM");
+            Assert.Equal(25.4, Number(Text(dialog, "tBxFromTop")), 1);
+            Click(dialog, "btnVerify");
+            Assert.Equal(CineStripScanner.cM.getMessage(16), Text(dialog, "tBxMessages"));
+            Assert.Equal(8 * 3.82, Number(Main.theParmFile.GetParmFieldAsString("stripLength")), 2);
         }
 
         [Fact]
