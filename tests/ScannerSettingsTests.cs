@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,7 +64,7 @@ namespace CineStripScanner.Tests
             Assert.Equal(7.8 * 0.03937, Number(Main.theParmFile.GetParmFieldAsString("stripHeight")), 3);
             Get<TextBox>(Main, "tBxNoFirstStrip").Text = "0001";
             Click(Main, "btnTest");
-            Assert.True(Pump(() => Get<ListBox>(Main, "lBxProgress").Items.Cast<object>().Any(i => i.ToString().EndsWith(CineStripScanner.cM.getMessage(63)))));
+            Assert.True(Pump(() => Logged(63)));
             using (Image strip = Image.FromFile(Path.Combine(Folder, "ABCD", "STRIPS", "ABCD0001.jpg")))
             {
                 Assert.InRange(strip.Width, Math.Round(8 * 3.82 * 0.03937 * 4000) - 1, Math.Round(8 * 3.82 * 0.03937 * 4000) + 1);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,11 +24,6 @@ namespace CineStripScanner.Tests
             Start("EN", "ABCD", Folder, first, scans);
             Click(Main, "selectScannerToolStripMenuItem");
             return before;
-        }
-
-        private bool Logged(int aMessage, int times = 1)
-        {
-            return Get<ListBox>(Main, "lBxProgress").Items.Cast<object>().Count(i => i.ToString().EndsWith(CineStripScanner.cM.getMessage(aMessage))) >= times;
         }
 
         [Fact]

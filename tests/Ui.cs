@@ -131,6 +131,14 @@ namespace CineStripScanner.Tests
             Click(form, name);
         }
 
+        /// <summary>
+        /// Whether the progress list holds the message aMessage at least times times.
+        /// </summary>
+        protected bool Logged(int aMessage, int times = 1)
+        {
+            return Get<ListBox>(Main, "lBxProgress").Items.Cast<object>().Count(i => i.ToString().EndsWith(CineStripScanner.cM.getMessage(aMessage))) >= times;
+        }
+
         protected static string ReadArduinoLog()
         {
             return File.ReadAllText(ArduinoLog);
