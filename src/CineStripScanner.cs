@@ -793,9 +793,7 @@ namespace CineStripScanner {
 
             if (tBxNoScansToDo.Text.Trim().Length == 0) {
                 stripsToProcess = theParmFile.GetParmFieldAsString("stripsToProcess");
-                // This compares the box that was just found empty with "0", so that part never
-                // matches.
-                if (stripsToProcess.Trim().Length == 0 || tBxNoScansToDo.Text.Trim().CompareTo("0") == 0) {
+                if (stripsToProcess.Trim().Length == 0 || stripsToProcess.Trim().CompareTo("0") == 0) {
                     tBxNoScansToDo.Text = "1";
                 }
                 else {
@@ -998,7 +996,7 @@ namespace CineStripScanner {
             }
             else {
                 // Upper-casing happens for projectsId only. The file search below uses projId as
-                // typed, and Contains is case sensitive.
+                // typed and compares it without regard to case.
                 projectsId = tBxProjectId.Text.Trim().ToUpper();
                 // theParmFile must already exist. It is null when the project id was empty at
                 // start-up.
@@ -1026,13 +1024,13 @@ namespace CineStripScanner {
 
         /// <summary>
         /// Keeps four digits. For example, "0041" becomes 42, "000042" and then "0042". Values stop
-        /// at 9999, and non-numeric text makes Convert throw.
+        /// at 9999, and empty or non-numeric text counts as 0.
         /// </summary>
         private void btnPlus1_Click(object sender, EventArgs e) {
             string lastFileName = " ";
             int nrFiles = 0;
             lastFileName = tBxNoFirstStrip.Text;
-            nrFiles = Convert.ToInt32(lastFileName);
+            Int32.TryParse(lastFileName, out nrFiles);
             if (nrFiles < 9999) {
                 nrFiles = nrFiles + 1;
                 lastFileName = nulls + Convert.ToString(nrFiles).Trim();
@@ -1049,7 +1047,7 @@ namespace CineStripScanner {
             string lastFileName = " ";
             int nrFiles = 0;
             lastFileName = tBxNoFirstStrip.Text;
-            nrFiles = Convert.ToInt32(lastFileName);
+            Int32.TryParse(lastFileName, out nrFiles);
             if (nrFiles > 0) {
                 nrFiles = nrFiles - 1;
                 lastFileName = nulls + Convert.ToString(nrFiles).Trim();
@@ -1206,9 +1204,9 @@ namespace CineStripScanner {
                     // file. For example, "...\ABCD0042.BMP" gives "0042".
                     lastFileName = actFileName.Substring(subStart, subLen);
                 }
-                providedInput = tBxNoFirstStrip.Text.Trim();
-                // Compared as strings, so the box must hold four digits as well. "5" compared with
-                // "0042" sorts after it and skips the warning.
+                providedInput = tBxNoFirstStrip.Text.Trim().PadLeft(4, '0');
+                // Compared as strings, so the box is padded to four digits as well. "5" becomes
+                // "0005", which sorts before "0042" and gives the warning.
                 if (lastFileName.CompareTo(providedInput) >= 0) {
                     res = MessageBox.Show(cM.getMessage(59), cM.getConstant(116), MessageBoxButtons.YesNo,
                         MessageBoxIcon.Exclamation);
@@ -1320,6 +1318,13 @@ namespace CineStripScanner {
                 scannersettingsToolStripMenuItem.Enabled = false;
                 testscanPreviewToolStripMenuItem.Enabled = false;
                 startScanningToolStripMenuItem.Enabled = false;
+                // The file of a project entered before is written and closed, so the one entered
+                // now is opened in its place.
+                if(theParmFile != null && theParmFile.parmFileURL != actProjectFolder + bs + ParameterFile.parmFileName) {
+                    theParmFile.WriteParmFile();
+                    theParmFile.CloseParmFile();
+                    theParmFile = null;
+                }
                 if(theParmFile == null) {
                     provideStripDirectory(projectsFolder, projectsId);
                     theParmFile = new ParameterFile(actProjectFolder);
@@ -1503,18 +1508,23 @@ namespace CineStripScanner {
             string newAMove = mps.moveCmd;
             int waitTime = mps.waitTime;
             string thePort;
-            // Opens the port lazily from the project's "selectedPort" field. If OpenPort could not
-            // open it, _activePort is still set but closed, and WriteLine would throw on this
-            // thread.
-            if (_activePort == null) {
-                thePort = theParmFile.GetParmFieldAsString("selectedPort");
-                OpenPort(thePort);
-            }
+            // Opens the port lazily from the project's "selectedPort" field. A port that could not
+            // be opened or written is closed and dropped, so the next move opens it again.
+            try {
+                if (_activePort == null) {
+                    thePort = theParmFile.GetParmFieldAsString("selectedPort");
+                    OpenPort(thePort);
+                }
 
-            _activePort.WriteLine(newAMove);
-            // Anything the controller sent back before or while the command was written is
-            // discarded. No reply is read.
-            _activePort.DiscardInBuffer();
+                _activePort.WriteLine(newAMove);
+                // Anything the controller sent back before or while the command was written is
+                // discarded. No reply is read.
+                _activePort.DiscardInBuffer();
+            }
+            catch (Exception ex) {
+                Console.WriteLine("1522 triggerArduino Exception =" + ex);
+                ClosePort();
+            }
 
             Thread.Sleep(waitTime);
         }
@@ -1609,7 +1619,7 @@ namespace CineStripScanner {
                 // args.Substring(4, 4) is "0042" and the result is "0043". Paths shorter than 12
                 // characters make Substring throw.
                 args = fields[i].Substring(len - 12, 12);
-                if (args.Contains(projID) && args.Contains(ext)) {
+                if (args.ToUpper().Contains(projID.ToUpper()) && args.Contains(ext)) {
                     nrProjtoScan++;
                     numSN = args.Substring(4, 4);
                     // Ordinal string comparison works as numeric comparison only because every
@@ -1937,6 +1947,7 @@ namespace CineStripScanner {
                 pBxGraphics.DrawImage(kImage.GetAsBitmap(), compressionRectangle);
                 pBxGraphics.DrawLine(redPen, brdrXleft, 0, brdrXleft, pBxStrip.Width);
                 pBxGraphics.DrawLine(redPen, brdrXright, 0, brdrXright, pBxStrip.Width);
+                pBxGraphics.Dispose();
                 stillToDo = Convert.ToString(stripsStillToDo).Trim();
                 tBxStillToDo.Text = stillToDo;
                 useUSM = theParmFile.GetParmFieldAsString("useUSM");
@@ -1978,7 +1989,10 @@ namespace CineStripScanner {
                         kImage.SaveBmp(imageStreamToFile, true);
                     }
                     if (stripFileNameExt.Contains("jpg")) {
-                        theJpgQuality = (long)Convert.ToDouble(theParmFile.GetParmFieldAsString("jpgQuality"));
+                        // A blank quality keeps the one LoadParmFileValues set.
+                        if (theParmFile.GetParmFieldAsString("jpgQuality").Trim().Length > 0) {
+                            theJpgQuality = (long)Convert.ToDouble(theParmFile.GetParmFieldAsString("jpgQuality"));
+                        }
                         kImage.SaveJpg(imageStreamToFile, theJpgQuality, true);
                     }
                     if (stripFileNameExt.Contains("png")) {
@@ -1995,6 +2009,9 @@ namespace CineStripScanner {
                 }
             }
             catch (Exception ex) {
+                if (imageStreamToFile != null) {
+                    imageStreamToFile.Close();
+                }
                 reqStorage = theParmFile.GetParmFieldAsString("reqStorage");
                 string memInfo = cM.getConstant(121) + Convert.ToString((double)GC.GetTotalMemory(true) + "/" + reqStorage);
                 sharpenFailed = true;

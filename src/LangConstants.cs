@@ -134,6 +134,7 @@ namespace CineStripScanner
             }
             catch (Exception)
             {
+                file.Close();
                 status = "no language constants set.";
             }
         }

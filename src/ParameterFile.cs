@@ -67,8 +67,9 @@ namespace CineStripScanner
             float fractPartValue = 0;
             int fractPartLength = 0;
             // The leading "0" keeps an empty input or ".5" parseable. Because of it, "0" + ".5"
-            // puts the separator at index 1, not 0.
-            string worker = "0" + aValue;
+            // puts the separator at index 1, not 0. A minus sign is taken off here and put back at
+            // the end, so "-1.5" gives -1.5.
+            string worker = "0" + aValue.TrimStart('-');
             if (aValue.IndexOf(".") < 0)
             {
                 // A comma counts as the separator only when there is no dot.
@@ -95,12 +96,16 @@ namespace CineStripScanner
                 intPart = worker;
                 convertedValue = (float)Convert.ToDouble(intPart);
             }
+            if (aValue.StartsWith("-"))
+            {
+                convertedValue = -convertedValue;
+            }
             return convertedValue;
         }
 
         /// <summary>
-        /// Formats a float with the current decimal separator. Adding 0.0005 first rounds the
-        /// value, so 1.23449 becomes 1.23499 and then the text "1.2349".
+        /// Formats a float with the current decimal separator. Adding 0.00005 first rounds the
+        /// value to four fraction digits, so 1.23449 becomes 1.23454 and then the text "1.2345".
         /// </summary>
         public static string ConvertFloatToString(float aValue)
         {
@@ -112,7 +117,7 @@ namespace CineStripScanner
 
             // Convert.ToString uses the current culture, so the separator in the text must match
             // CineStripScanner.decSep for the search below to work.
-            intAsString = Convert.ToString(inValue + 0.0005);
+            intAsString = Convert.ToString(inValue + 0.00005);
             converted = intAsString.Trim(trimChars);
             pos = intAsString.IndexOf(System.Convert.ToChar( CineStripScanner.decSep));
             switch (pos)
@@ -386,6 +391,11 @@ namespace CineStripScanner
                 fractPart = fractPart.Substring(0, 3);
                 intPartValue = Convert.ToDouble(intPart);
                 fractPartValue = Convert.ToDouble(fractPart) / 1000;
+                // The fraction takes the sign of the value, so "-2.5" gives -2.5.
+                if (intPart.StartsWith("-"))
+                {
+                    fractPartValue = -fractPartValue;
+                }
                 result = intPartValue + fractPartValue;
             }
             return result;
@@ -401,7 +411,7 @@ namespace CineStripScanner
                 // old one, the old bytes remain at the end, so the terminator marks where the data
                 // stops.
                 theParmFile.Position = 0;
-                parmFileWriter.WriteLine(parmString.Trim(), false, System.Text.Encoding.ASCII);
+                parmFileWriter.WriteLine(parmString.Trim());
                 parmFileWriter.Flush();
                 result = true;
             }

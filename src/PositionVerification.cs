@@ -127,16 +127,21 @@ namespace CineStripScanner
                 Convert.ToInt32(stripLength),
                 Convert.ToInt32(stripHeight));
 
-            // New pens and fonts are created on every paint and never disposed.
+            // New pens and a font are created on every paint and disposed at its end.
             Pen redPen = new Pen(stripColor);
             Pen blackPen = new Pen(borderColor);
             Pen greenPen = new Pen(tpuColor);
+            Font textFont = new Font("Arial", 8);
             Graphics g = e.Graphics;
             g.DrawRectangle(redPen, stripRect);
             g.DrawRectangle(greenPen, tpuRect);
             g.DrawRectangle(blackPen, frameRect);
-            g.DrawString(aMessage, new Font("Arial", 8), Brushes.Blue, new Point(16,Convert.ToInt32(20 + fromTop)));
-            g.DrawString(latSpace, new Font("Arial", 8), Brushes.Green, new Point(16, 280));
+            g.DrawString(aMessage, textFont, Brushes.Blue, new Point(16,Convert.ToInt32(20 + fromTop)));
+            g.DrawString(latSpace, textFont, Brushes.Green, new Point(16, 280));
+            redPen.Dispose();
+            blackPen.Dispose();
+            greenPen.Dispose();
+            textFont.Dispose();
         }
         /// <summary>
         /// Clean up any resources being used.

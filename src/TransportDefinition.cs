@@ -78,6 +78,7 @@ namespace CineStripScanner {
 			// The dialog opens to the right of the parent. It is moved further right by the width
 			// of the scanner settings window when that window exists, so the two do not overlap.
 			_theParent = aParent;
+			StartPosition = FormStartPosition.Manual;
 			if(CineStripScanner.theScannerSettingsWindow == null) {
 				Location = new System.Drawing.Point(_theParent.Location.X + _theParent.Width, _theParent.Location.Y);
 			} else {
@@ -278,7 +279,7 @@ namespace CineStripScanner {
 			retCode = _theParent.theParmFile.SetParmFieldFromString(_singleCycleTime, "singleCycle");
 			if(retCode < 1) {
 				chkOK = false;
-				_fieldsInError += _cM.getConstant(67);
+				_fieldsInError += _cM.getConstant(106);
 			}
 			retCode = _theParent.theParmFile.SetParmFieldFromString(_noSprockets, "numberSprockets");
 			if(retCode < 1) {
@@ -312,10 +313,14 @@ namespace CineStripScanner {
 		// has been issued
 		public void exitPgm() {
 			// The fields are stored before the step delay and step type are read back from the
-			// controls. Those two updated values reach the file only through saveInput below.
+			// controls. Those two updated values reach the file only through saveInput below; a
+			// step delay that is not a whole number is not read back.
 			bool retCode = saveINIValues();
 
-			_stepDelay = tBxStepDelay.Text;
+			int typedDelay;
+			if(Int32.TryParse(tBxStepDelay.Text.Trim(), out typedDelay)) {
+				_stepDelay = tBxStepDelay.Text.Trim();
+			}
 			if(rBnFullsteps.Checked) {
 				_isFullSteps = "true";
 			} else {
@@ -363,16 +368,13 @@ namespace CineStripScanner {
 						_errorMsg = _cM.getMessage(12) + _cM.getMessage(15);
 						chkOK = false;
 					} else {
-						// The parsed value is discarded. The conversion is only a format check,
-						// and a failure jumps to the catch block.
-						int dummyInt = Convert.ToInt32(_stepDelay);
+						// A failed conversion jumps to the catch block.
+						_theParent.delay = Convert.ToInt32(_stepDelay);
 					}
 					// correction value
 					_timeCorrection = tBxTimeCorr.Text.Trim();
 					if(_timeCorrection.Length < 1) {
-						// This goes straight to the message box. When the check fails, the box is
-						// then set to _errorMsg, which may still hold an earlier text.
-						tBxMessages.Text = _cM.getMessage(51) + _cM.getMessage(15);
+						_errorMsg = _cM.getMessage(51) + _cM.getMessage(15);
 						_theParent.correction = 0;
 						chkOK = false;
 					} else {
@@ -381,7 +383,7 @@ namespace CineStripScanner {
 					// single cycle value
 					_singleCycleTime = tBxSingleCycleTime.Text.Trim();
 					if(_singleCycleTime.Length < 1) {
-						tBxMessages.Text = _cM.getMessage(52) + _cM.getMessage(15);
+						_errorMsg = _cM.getMessage(52) + _cM.getMessage(15);
 						_theParent.singleCycle = 0;
 						chkOK = false;
 					} else {
@@ -390,7 +392,7 @@ namespace CineStripScanner {
 					// sprocket number
 					_noSprockets = tBxNrSprockets.Text.Trim();
 					if(_noSprockets.Length < 1) {
-						tBxMessages.Text = _cM.getMessage(13) + _cM.getMessage(15);
+						_errorMsg = _cM.getMessage(13) + _cM.getMessage(15);
 						chkOK = false;
 					} else {
 						int dummyInt = Convert.ToInt32(_noSprockets);
@@ -405,6 +407,7 @@ namespace CineStripScanner {
 					}
 				}
 			} catch(Exception) {
+				_errorMsg = _cM.getMessage(18);
 				chkOK = false;
 			}
 
@@ -412,6 +415,7 @@ namespace CineStripScanner {
 			// disables it again.
 			if(chkOK) {
 				retCode = saveINIValues();
+				_theParent.isFullstep = rBnFullsteps.Checked;
 				tBxMessages.Text = _cM.getMessage(16);
 				// process segment
 				if(_theParent.theParmFile.GetParmFieldAsString("Fullstep").Trim().Length < 1) {

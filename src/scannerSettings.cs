@@ -478,7 +478,7 @@ namespace CineStripScanner
 				_theParent.theParmFile.SetParmFieldFromString(stripHeightString, "stripHeight");
 				stripHeightAsRead = stripHeightString;
 			}
-			return stripHeightAsRead;
+			return stripHeightString;
 		} // setStripHeight
 		
         /* ================================================================ set Strip Length from String */
@@ -725,7 +725,7 @@ namespace CineStripScanner
 						fieldRadius = _theParent.theParmFile.GetParmFieldAsFloat("usmRadius");
 						if ((fieldRadius < 0.1) || (fieldRadius > 10))
 						{
-							tBxMessages.Text = _cM.getMessage(49);
+							stringMsg = stringMsg + _cM.getMessage(49);
 						} else
 						{
 							_theParent.theParmFile.SetParmFieldFromFloat(fieldRadius, "usmRadius");
@@ -742,7 +742,7 @@ namespace CineStripScanner
 						fieldContrast = _theParent.theParmFile.GetParmFieldAsFloat("usmContrast");
 						if ((fieldContrast < 0.1) || (fieldContrast > 10))
 						{
-							tBxMessages.Text = _cM.getMessage(49);
+							stringMsg = stringMsg + _cM.getMessage(49);
 						} else
 						{
 							_theParent.theParmFile.SetParmFieldFromFloat(fieldContrast, "usmContrast");
@@ -759,7 +759,7 @@ namespace CineStripScanner
 						fieldThreshold = _theParent.theParmFile.GetParmFieldAsInt32("usmThreshold");
 						if ((fieldThreshold < 1) || (fieldThreshold > 10))
 						{
-							tBxMessages.Text = _cM.getMessage(49);
+							stringMsg = stringMsg + _cM.getMessage(49);
 						} else
 						{
 							_theParent.theParmFile.SetParmFieldFromInt32(fieldThreshold, "usmThreshold");
@@ -959,7 +959,7 @@ namespace CineStripScanner
 				}
 			} catch (Exception)
 			{
-				tBxMessages.Text = _cM.getMessage(18);
+				stringMsg = stringMsg + _cM.getMessage(18);
 			}
 
 			if (stringMsg.Length > 0)
@@ -1454,12 +1454,11 @@ namespace CineStripScanner
 				temp = aValue.Replace(".", CineStripScanner.decSep);
 			}
 			
-			if (temp.Length < 1)
+			if (!Double.TryParse(temp, out val))
 			{
 				ret = false;
 			} else
 			{
-				val = Convert.ToDouble(temp);
 				if (val == 0.0)
 				{
 					ret = true;
@@ -1490,6 +1489,7 @@ namespace CineStripScanner
 			{
 				_stripNoFrames = "1";
 				_selNoOfFrames = 1;
+				tBxNoFrames.Text = _stripNoFrames;
 			}
 			_theParent.theParmFile.SetParmFieldFromString(_stripNoFrames, "stripNoFrames");
 			_selNoFramesInStrip = _theParent.theParmFile.GetParmFieldAsInt32("stripNoFrames");
@@ -1525,6 +1525,7 @@ namespace CineStripScanner
 			{
 				_stripOverlapFrames = "1";
 				_selOverlayFrames = 1;
+				tBxOverlapFrames.Text = _stripOverlapFrames;
 			}
 			
 			_theParent.theParmFile.SetParmFieldFromString(_stripOverlapFrames, "overlapFrames");
@@ -1752,7 +1753,7 @@ namespace CineStripScanner
 			} else
 			{
 				selectedMM = false;
-				testOK = testInput(tBxStripHeight.Text, 0.028, 0.63);	// in Inch
+				testOK = testInput(tBxStripHeight.Text, 0.276, 0.63);	// in Inch
 			}
 			
 			if (testOK)
@@ -1766,8 +1767,8 @@ namespace CineStripScanner
 					_stripHeight = "7.0";
 					_selStripHeightDouble =  7.0;
 				} else {
-					_stripHeight = "0.028";
-					_selStripHeightDouble =  0.028;
+					_stripHeight = "0.276";
+					_selStripHeightDouble =  0.276;
 				}
 			}
 			// write back

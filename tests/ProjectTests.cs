@@ -81,6 +81,28 @@ namespace CineStripScanner.Tests
         }
 
         [Fact]
+        public void EnterWithAnotherIdOpensThatProjectInPlaceOfTheLoadedOne()
+        {
+            Project("ABCD", "stripsToProcess=3;");
+            Start("EN", "ABCD", Folder);
+            Get<TextBox>(Main, "tBxProjectId").Text = "WXYZ";
+            Click(Main, "btnEnter");
+
+            Assert.Equal(Folder + @"\WXYZ\parmINI.txt", Main.theParmFile.parmFileURL);
+            Assert.True(Directory.Exists(Path.Combine(Folder, "WXYZ", "STRIPS")));
+        }
+
+        [Fact]
+        public void StoredNegativeNumbersKeepTheirSignAndFraction()
+        {
+            Project("ABCD", "stripFromTop=-2.5;stripFromLeft=-1.5;");
+            Start("EN", "ABCD", Folder);
+
+            Assert.Equal(-2.5, Main.theParmFile.GetParmFieldAsDouble("stripFromTop"));
+            Assert.Equal(-1.5f, Main.theParmFile.GetParmFieldAsFloat("stripFromLeft"));
+        }
+
+        [Fact]
         public void EnterWithThreeCharactersGivesTheProjectIdMessage()
         {
             Start("EN", "", Folder);
@@ -100,8 +122,14 @@ namespace CineStripScanner.Tests
             File.WriteAllText(Path.Combine(Folder, "ABCD", "STRIPS", "ABCD0077.png"), "");
 
             Click(Main, "btnAdjust");
-
             Assert.Equal("0042", Text(Main, "tBxNoFirstStrip"));
+
+            // an id typed in lower case finds the strips saved under the upper-cased id
+            Directory.CreateDirectory(Path.Combine(Folder, "wxyz", "STRIPS"));
+            File.WriteAllText(Path.Combine(Folder, "wxyz", "STRIPS", "WXYZ0050.jpg"), "");
+            Get<TextBox>(Main, "tBxProjectId").Text = "wxyz";
+            Click(Main, "btnAdjust");
+            Assert.Equal("0051", Text(Main, "tBxNoFirstStrip"));
         }
 
         [Fact]

@@ -33,6 +33,11 @@ namespace CineStripScanner.Tests
 
             Assert.Equal("4400", Text(dialog, "tBxResolution"));
             Assert.Equal("4400", Main.theParmFile.GetParmFieldAsString("stripResolution"));
+
+            // a stored height outside the new film's range gives way to its default
+            Get<RadioButton>(dialog, "rBx16mm").Checked = true;
+            Assert.Equal("15.875", Text(dialog, "tBxStripHeight"));
+            Assert.Equal("15.875", Main.theParmFile.GetParmFieldAsString("stripHeight"));
         }
 
         [Fact]
@@ -45,6 +50,9 @@ namespace CineStripScanner.Tests
 
             Assert.Equal(8 * 4.22, Number(Text(dialog, "tBxStripLength")), 3);
             Assert.Equal(8 * 4.22, Number(Main.theParmFile.GetParmFieldAsString("stripLength")), 3);
+
+            Enter(dialog, "tBxNoFrames", "x");
+            Assert.Equal("1", Main.theParmFile.GetParmFieldAsString("stripNoFrames"));
         }
 
         [Fact]
@@ -97,13 +105,20 @@ namespace CineStripScanner.Tests
         }
 
         [Fact]
-        public void VerifyWithAMissingOffsetGivesTheMessageAndKeepsReturnDisabled()
+        public void VerifyWithAMissingOffsetOrNoNumberOfFramesGivesTheMessageAndKeepsReturnDisabled()
         {
             ScannerSettings dialog = OpenDialog("stripNoFrames=6;overlapFrames=1;stripFromTop=10;stripFromLeft=20;");
             Get<TextBox>(dialog, "tBxFromTop").Text = "";
             Click(dialog, "btnVerify");
 
             Assert.Equal(CineStripScanner.cM.getConstant(91), Text(dialog, "tBxMessages"));
+            Assert.False(Get<Button>(dialog, "btnReturn").Enabled);
+            Assert.Null(ScannerSettings.aPosVerDialog);
+
+            Get<TextBox>(dialog, "tBxFromTop").Text = "10";
+            Get<TextBox>(dialog, "tBxNoFrames").Text = "x";
+            Click(dialog, "btnVerify");
+            Assert.Equal(CineStripScanner.cM.getMessage(18), Text(dialog, "tBxMessages"));
             Assert.False(Get<Button>(dialog, "btnReturn").Enabled);
             Assert.Null(ScannerSettings.aPosVerDialog);
         }

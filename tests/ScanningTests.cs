@@ -76,6 +76,34 @@ namespace CineStripScanner.Tests
         }
 
         [Fact]
+        public void StartAsksBeforeOverwritingSavedStripsAndNoKeepsThem()
+        {
+            Answer(DialogResult.No);
+            StartWithScanner(Settings, "5", "1");
+            File.WriteAllText(Strip("0042"), "");
+            Click(Main, "btnStart");
+
+            Assert.Equal(1, MessageBoxes);
+            Pump(() => false, 300);
+            Assert.False(File.Exists(Strip("0005")));
+        }
+
+        [Fact]
+        public void JpgWithoutAStoredQualityIsSavedAndTheRunGoesOn()
+        {
+            Answer(DialogResult.OK);
+            StartWithScanner(Settings.Replace("jpgQuality=90;", ""), "0005", "1");
+            Click(Main, "btnStart");
+
+            Assert.True(Pump(() => Logged(36) || MessageBoxes > 0));
+            Assert.Equal(0, MessageBoxes);
+            using (Image strip = Image.FromFile(Strip("0005")))
+            {
+                Assert.Equal(ImageFormat.Jpeg, strip.RawFormat);
+            }
+        }
+
+        [Fact]
         public void UnsharpMaskChangesTheSavedPixels()
         {
             StartWithScanner(Settings.Replace("imageFormat=jpg", "imageFormat=png"), "0005", "1");

@@ -9,10 +9,10 @@ namespace CineStripScanner.Tests
     {
         private const string Settings = "selectedPort=" + Port + ";stepDelay=12;timeCorrection=1000;singleCycle=100;Fullstep=false;numberSprockets=16;stepsPerRevolution=200;stripsToProcess=1;";
 
-        private string StartProject()
+        private string StartProject(string settings = Settings)
         {
             string before = ReadArduinoLog();
-            Project("ABCD", Settings);
+            Project("ABCD", settings);
             Start("EN", "ABCD", Folder);
             return before;
         }
@@ -27,6 +27,19 @@ namespace CineStripScanner.Tests
             Assert.Equal("MF0004001213\n", ArduinoLines(before, 1));
             Click(Main, "btnToLeft");
             Assert.Equal("MF0004001213\nMB0004001212\n", ArduinoLines(before, 2));
+        }
+
+        [Fact]
+        public void MoveWithAPortThatDoesNotOpenSendsOnceTheStoredPortOpens()
+        {
+            string before = StartProject(Settings.Replace("selectedPort=" + Port, "selectedPort=/dev/ttyUSB-none"));
+            Get<TextBox>(Main, "tBxAdvance").Text = "4";
+            Click(Main, "btnToRight");
+            Pump(() => false, 300);
+
+            Main.theParmFile.SetParmFieldFromString(Port, "selectedPort");
+            Click(Main, "btnToRight");
+            Assert.Equal("MF0004001213\n", ArduinoLines(before, 1));
         }
 
         [Fact]
@@ -75,6 +88,10 @@ namespace CineStripScanner.Tests
             Assert.Equal(CineStripScanner.cM.getMessage(16), Text(dialog, "tBxMessages"));
             Assert.Equal("F", Text(Main, "lblST"));
             Assert.True(Get<Button>(dialog, "btnReturn").Enabled);
+            string before = ReadArduinoLog();
+            Get<TextBox>(Main, "tBxAdvance").Text = "4";
+            Click(Main, "btnToRight");
+            Assert.Equal("FF0004002011\n", ArduinoLines(before, 1));
             Click(dialog, "btnReturn");
 
             string stored = File.ReadAllText(Path.Combine(Folder, "ABCD", "parmINI.txt"));
@@ -83,6 +100,17 @@ namespace CineStripScanner.Tests
                 Assert.Contains(field, stored);
             }
             Assert.Null(CineStripScanner.theTransDefWindow);
+        }
+
+        [Fact]
+        public void ReturnAfterVerifyKeepsTheStoredDelayWhenTheBoxHoldsNoNumber()
+        {
+            TransportDefinition dialog = OpenDialog();
+            Click(dialog, "btnVerify");
+            Enter(dialog, "tBxStepDelay", "abc");
+            Click(dialog, "btnReturn");
+
+            Assert.Contains("stepDelay=12;", File.ReadAllText(Path.Combine(Folder, "ABCD", "parmINI.txt")));
         }
 
         [Fact]

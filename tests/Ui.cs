@@ -44,6 +44,8 @@ namespace CineStripScanner.Tests
         public static readonly string ArduinoLog = Path.Combine(Path.GetTempPath(), "cinestrip-tests-arduino.log");
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "cinestrip-" + Guid.NewGuid().ToString("N"));
         protected CineStripScanner Main;
+        protected int MessageBoxes;
+        private System.Windows.Forms.Timer answering;
 
         static Ui()
         {
@@ -139,6 +141,23 @@ namespace CineStripScanner.Tests
             return Get<ListBox>(Main, "lBxProgress").Items.Cast<object>().Count(i => i.ToString().EndsWith(CineStripScanner.cM.getMessage(aMessage))) >= times;
         }
 
+        /// <summary>
+        /// Answers each message box that opens from now on with anAnswer, and counts them in MessageBoxes.
+        /// </summary>
+        protected void Answer(DialogResult anAnswer)
+        {
+            answering = new System.Windows.Forms.Timer { Interval = 20 };
+            answering.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    MessageBoxes++;
+                    box.DialogResult = anAnswer;
+                }
+            };
+            answering.Start();
+        }
+
         protected static string ReadArduinoLog()
         {
             return File.ReadAllText(ArduinoLog);
@@ -152,6 +171,7 @@ namespace CineStripScanner.Tests
 
         public void Dispose()
         {
+            if (answering != null) answering.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Dispose();
