@@ -241,7 +241,7 @@ namespace CineStripScanner
 			tBxFromLeft.Name = "tBxFromLeft";
 			tBxFromLeft.Size = new System.Drawing.Size(75, 21);
 			tBxFromLeft.TabIndex = 15;
-			tBxFromLeft.Leave += new System.EventHandler(this.tBxFromRight_Leave);
+			tBxFromLeft.Leave += new System.EventHandler(this.tBxFromLeft_Leave);
 			// 
 			// tBxStripLength
 			// 

@@ -1674,8 +1674,8 @@ namespace CineStripScanner
 			this.Validate();
 		} // tBxFromTop_Leave
 
-		// strip from Right
-		private void tBxFromRight_Leave(object sender, EventArgs e)
+		// strip from Left
+		private void tBxFromLeft_Leave(object sender, EventArgs e)
 		{
 			
 			bool testOK = true;
@@ -1711,7 +1711,7 @@ namespace CineStripScanner
 			// write back
 			_theParent.theParmFile.SetParmFieldFromString(_stripFromLeft, "stripFromLeft");
 			this.Validate();
-		} // tBxFromRight_Leave
+		} // tBxFromLeft_Leave
 
 	    // strip Length
 		private void tBxStripLength_Click(object sender, EventArgs e)
