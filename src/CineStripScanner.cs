@@ -1419,7 +1419,7 @@ namespace CineStripScanner {
         /// </summary>
         private string prepareArduino(double cycles, int delay, int correction, bool fullstep, bool reverse) {
             string arduinoCmd = "";
-            string nr4digit = "00";
+            string chkSumDigits = "00";
             int chkSum = 0;
             int chkstpMode = 0;
             int chkToLeftRight = 0;
@@ -1492,9 +1492,9 @@ namespace CineStripScanner {
             chkSum = chkstpMode + chkToLeftRight + xcycles + xdelay;
             // PadLeft only pads. A checksum of 100 or more would make this field three characters
             // and shift the command length.
-            nr4digit = chkSum.ToString().PadLeft(2, '0');
+            chkSumDigits = chkSum.ToString().PadLeft(2, '0');
 
-            arduinoCmd = theMode + theDirect + newCycles + newDelay + nr4digit;
+            arduinoCmd = theMode + theDirect + newCycles + newDelay + chkSumDigits;
             return arduinoCmd;
         }
 
@@ -1607,7 +1607,7 @@ namespace CineStripScanner {
             // find the highest strip number of the project and return the next one
             string nulls = "0000";
             int base10, len;
-            string args = "";
+            string fileNameEnd = "";
             string numSN = "";
             string maxStripNo = nulls;
             int nrProjtoScan = 0;
@@ -1616,12 +1616,12 @@ namespace CineStripScanner {
                 len = fields[i].Length;
                 // Assumes names shaped as four-character project id, four digits, dot and
                 // three-character extension. For example, "ABCD0042.BMP" is 12 characters, so
-                // args.Substring(4, 4) is "0042" and the result is "0043". Paths shorter than 12
-                // characters make Substring throw.
-                args = fields[i].Substring(len - 12, 12);
-                if (args.ToUpper().Contains(projID.ToUpper()) && args.Contains(ext)) {
+                // fileNameEnd.Substring(4, 4) is "0042" and the result is "0043". Paths shorter
+                // than 12 characters make Substring throw.
+                fileNameEnd = fields[i].Substring(len - 12, 12);
+                if (fileNameEnd.ToUpper().Contains(projID.ToUpper()) && fileNameEnd.Contains(ext)) {
                     nrProjtoScan++;
-                    numSN = args.Substring(4, 4);
+                    numSN = fileNameEnd.Substring(4, 4);
                     // Ordinal string comparison works as numeric comparison only because every
                     // number has exactly four digits.
                     if (numSN.CompareTo(maxStripNo) > 0) {

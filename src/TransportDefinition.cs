@@ -55,8 +55,8 @@ namespace CineStripScanner {
 		private System.Windows.Forms.TextBox tBxStepDelay;
 		private System.Windows.Forms.Button btnVerify;
 		private System.Windows.Forms.Button btnReturn;
-		private System.Windows.Forms.Label lblTransportOverlay2;
-		private System.Windows.Forms.Label lblTransportOverlay1;
+		private System.Windows.Forms.Label lblTimeCorr2;
+		private System.Windows.Forms.Label lblTimeCorr1;
 		private System.Windows.Forms.TextBox tBxTimeCorr;
 		private System.Windows.Forms.RadioButton rBnFullsteps;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -198,8 +198,8 @@ namespace CineStripScanner {
 			lbLSerialPort2.Text = _cM.getConstant(53);
 			lBlStepDelay1.Text = _cM.getConstant(54);
 			lBlStepDelay2.Text = _cM.getConstant(55);
-			lblTransportOverlay2.Text = _cM.getConstant(55);
-			lblTransportOverlay1.Text = _cM.getConstant(67);
+			lblTimeCorr2.Text = _cM.getConstant(55);
+			lblTimeCorr1.Text = _cM.getConstant(67);
 			lBlStepType.Text = _cM.getConstant(59);
 			lBlSingleCycleTime.Text = _cM.getConstant(106);
 			lblTimeUnit.Text = _cM.getConstant(55);
@@ -586,8 +586,8 @@ namespace CineStripScanner {
 			this.tBxStepDelay = new System.Windows.Forms.TextBox();
 			this.btnVerify = new System.Windows.Forms.Button();
 			this.btnReturn = new System.Windows.Forms.Button();
-			this.lblTransportOverlay2 = new System.Windows.Forms.Label();
-			this.lblTransportOverlay1 = new System.Windows.Forms.Label();
+			this.lblTimeCorr2 = new System.Windows.Forms.Label();
+			this.lblTimeCorr1 = new System.Windows.Forms.Label();
 			this.tBxTimeCorr = new System.Windows.Forms.TextBox();
 			this.rBnFullsteps = new System.Windows.Forms.RadioButton();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -724,27 +724,27 @@ namespace CineStripScanner {
 			this.btnReturn.UseVisualStyleBackColor = true;
 			this.btnReturn.Click += new System.EventHandler(this.btnReturn_Click);
 			// 
-			// lblTransportOverlay2
+			// lblTimeCorr2
 			// 
-			this.lblTransportOverlay2.AutoSize = true;
-			this.lblTransportOverlay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTransportOverlay2.ForeColor = System.Drawing.Color.Blue;
-			this.lblTransportOverlay2.Location = new System.Drawing.Point(10, 171);
-			this.lblTransportOverlay2.Name = "lblTransportOverlay2";
-			this.lblTransportOverlay2.Size = new System.Drawing.Size(97, 15);
-			this.lblTransportOverlay2.TabIndex = 20;
-			this.lblTransportOverlay2.Text = "(in milliseconds)";
+			this.lblTimeCorr2.AutoSize = true;
+			this.lblTimeCorr2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblTimeCorr2.ForeColor = System.Drawing.Color.Blue;
+			this.lblTimeCorr2.Location = new System.Drawing.Point(10, 171);
+			this.lblTimeCorr2.Name = "lblTimeCorr2";
+			this.lblTimeCorr2.Size = new System.Drawing.Size(97, 15);
+			this.lblTimeCorr2.TabIndex = 20;
+			this.lblTimeCorr2.Text = "(in milliseconds)";
 			// 
-			// lblTransportOverlay1
+			// lblTimeCorr1
 			// 
-			this.lblTransportOverlay1.AutoSize = true;
-			this.lblTransportOverlay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTransportOverlay1.ForeColor = System.Drawing.Color.Blue;
-			this.lblTransportOverlay1.Location = new System.Drawing.Point(10, 156);
-			this.lblTransportOverlay1.Name = "lblTransportOverlay1";
-			this.lblTransportOverlay1.Size = new System.Drawing.Size(103, 15);
-			this.lblTransportOverlay1.TabIndex = 19;
-			this.lblTransportOverlay1.Text = "time correction";
+			this.lblTimeCorr1.AutoSize = true;
+			this.lblTimeCorr1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblTimeCorr1.ForeColor = System.Drawing.Color.Blue;
+			this.lblTimeCorr1.Location = new System.Drawing.Point(10, 156);
+			this.lblTimeCorr1.Name = "lblTimeCorr1";
+			this.lblTimeCorr1.Size = new System.Drawing.Size(103, 15);
+			this.lblTimeCorr1.TabIndex = 19;
+			this.lblTimeCorr1.Text = "time correction";
 			// 
 			// tBxTimeCorr
 			// 
@@ -900,8 +900,8 @@ namespace CineStripScanner {
 			this.Controls.Add(this.lBlSingleCycleTime);
 			this.Controls.Add(this.tBxSingleCycleTime);
 			this.Controls.Add(this.tBxTimeCorr);
-			this.Controls.Add(this.lblTransportOverlay2);
-			this.Controls.Add(this.lblTransportOverlay1);
+			this.Controls.Add(this.lblTimeCorr2);
+			this.Controls.Add(this.lblTimeCorr1);
 			this.Controls.Add(this.btnReturn);
 			this.Controls.Add(this.btnVerify);
 			this.Controls.Add(this.tBxStepDelay);

@@ -56,7 +56,7 @@ namespace CineStripScanner
 		private double _selStripHeightDouble = 0.0;
 		private double _transportationCycles = 0.0;
 		private int _selNoOfFrames = 0;
-		private int _selOverlayFrames = 0;
+		private int _selOverlapFrames = 0;
 		private int _selDimension = 0;
 	
 		public static string[,] calcRes = new [,]
@@ -675,7 +675,7 @@ namespace CineStripScanner
 			string lengthString = "0";
 			string stringMsg = "";
 			
-			bool _useExceptionHandler = false;
+			bool _heightTooLarge = false;
 			bool _itsFromNewDialog = false;
 			
 			int messageNumber = 0;
@@ -885,35 +885,35 @@ namespace CineStripScanner
 						stringMsg = stringMsg + _cM.getConstant(95);
 					} else
 					{
-						_useExceptionHandler = false;
+						_heightTooLarge = false;
 						if (rBxUnitInchs.Checked)
 						{
 							if (rBxN8.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightInchF[1] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBxS8.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightInchF[2] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBxP95.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightInchF[3] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBx16mm.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightInchF[4] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 						} else
@@ -922,35 +922,35 @@ namespace CineStripScanner
 							{
 								if(_selStripHeightDouble > (_availStripHeightMMF[1] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBxS8.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightMMF[2] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBxP95.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightMMF[3] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 							if (rBx16mm.Checked)
 							{
 								if(_selStripHeightDouble > (_availStripHeightMMF[4] + 0.10000000149011612))
 								{
-									_useExceptionHandler = true;
+									_heightTooLarge = true;
 								}
 							}
 						}
-						if (_useExceptionHandler)
+						if (_heightTooLarge)
 						{
 							stringMsg = stringMsg + _cM.getConstant(95);
-							_useExceptionHandler = false;
+							_heightTooLarge = false;
 						} else
 						{
 							_theParent.theParmFile.SetParmFieldFromString(Convert.ToString(_selStripHeightDouble), "stripHeight");
@@ -1520,11 +1520,11 @@ namespace CineStripScanner
 			if (testOK)
 			{
 				_stripOverlapFrames = tBxOverlapFrames.Text.Trim().Trim();
-				_selOverlayFrames = Convert.ToInt32(_stripOverlapFrames);
+				_selOverlapFrames = Convert.ToInt32(_stripOverlapFrames);
 			} else
 			{
 				_stripOverlapFrames = "1";
-				_selOverlayFrames = 1;
+				_selOverlapFrames = 1;
 				tBxOverlapFrames.Text = _stripOverlapFrames;
 			}
 			
@@ -1789,13 +1789,13 @@ namespace CineStripScanner
 		private void tBxCyclesToMove_Click(object sender, EventArgs e)
 		{
 			string answer = "";
-			string answerInt32 = tBxCyclesToMove.Text;
-			if (answerInt32.Length > 7)
+			string answerUncut = tBxCyclesToMove.Text;
+			if (answerUncut.Length > 7)
 			{
-				answer = answerInt32.Substring(0,7);
+				answer = answerUncut.Substring(0,7);
 			} else
 			{
-				answer = answerInt32;
+				answer = answerUncut;
 			}
 			tBxCyclesToMove.Text = answer;
 		} // tBxCyclesToMove_Click
