@@ -615,17 +615,17 @@ namespace CineStripScanner {
         /// Same placement rule for the transport window, using 410 px from the right screen edge.
         /// </summary>
         private void transportSettingsToolStripMenuItem_Click(object sender, System.EventArgs e) {
-            int wMax, sspaWidth;
+            int wMax, scannerSettingsWidth;
             Point fPosition;
             
             wMax = this.Location.X + Width;
             if (theScannerSettingsWindow == null) {
-                sspaWidth = 0;
+                scannerSettingsWidth = 0;
             }
             else {
-                sspaWidth = theScannerSettingsWindow.Width;
+                scannerSettingsWidth = theScannerSettingsWindow.Width;
             }
-            wMax = wMax + 2 + sspaWidth;
+            wMax = wMax + 2 + scannerSettingsWidth;
 
             if (theTransDefWindow == null) {
                 wMax = screenwidth - 410;
@@ -1424,11 +1424,11 @@ namespace CineStripScanner {
             int chkstpMode = 0;
             int chkToLeftRight = 0;
 
-            int xcycles = 0;
-            int xdelay = 0;
+            int cyclesDigitSum = 0;
+            int delayDigitSum = 0;
 
-            int ncyc;
-            double hdprecalc;
+            int digit;
+            double uncorrectedTime;
 
             double xcorr = (double) correction;
             double cyclesF = cycles*4;
@@ -1462,34 +1462,34 @@ namespace CineStripScanner {
 
             // transport time in ms: cycles * (delay + single cycle time),
             // reduced by the correction when it is large enough
-            hdprecalc = cycles * ((double)delay + (double)singleCycles);
+            uncorrectedTime = cycles * ((double)delay + (double)singleCycles);
 
             // With delay 12 and singleCycle 100, one cycle counts 112 ms. 4 cycles give 448 ms,
             // which is not above correction + 5 = 1005, so it stays 448. 20 cycles give 2240 ms,
             // which is above 1005, so transportTime becomes 2240 - 1000 = 1240.
-            if (hdprecalc > (correction + 5)) {
-                transportTime = (int)(hdprecalc - (double)xcorr);
+            if (uncorrectedTime > (correction + 5)) {
+                transportTime = (int)(uncorrectedTime - (double)xcorr);
             }
             else {
-                transportTime = (int)(hdprecalc);
+                transportTime = (int)(uncorrectedTime);
             }
             // some calculations preparing the checkSum value
-            xcycles = 0;
+            cyclesDigitSum = 0;
             for (int i = 0; i < 4; i++) {
-                ncyc = Convert.ToInt32(newCycles.Substring(i, 1));
-                xcycles = xcycles + ncyc;
+                digit = Convert.ToInt32(newCycles.Substring(i, 1));
+                cyclesDigitSum = cyclesDigitSum + digit;
             }
 
-            xdelay = 0;
+            delayDigitSum = 0;
             for (int i = 0; i < 4; i++) {
-                ncyc = Convert.ToInt32(newDelay.Substring(i, 1));
-                xdelay = xdelay + ncyc;
+                digit = Convert.ToInt32(newDelay.Substring(i, 1));
+                delayDigitSum = delayDigitSum + digit;
             }
 
             // Checksum is mode value (F=1, M=2) plus direction value (B=3, F=4) plus the digit
             // sums of the padded cycles and delay. For example, 4 cycles, delay 12, mixed step,
             // forward: 2 + 4 + (0+0+0+4) + (0+0+1+2) = 13, giving "MF0004001213".
-            chkSum = chkstpMode + chkToLeftRight + xcycles + xdelay;
+            chkSum = chkstpMode + chkToLeftRight + cyclesDigitSum + delayDigitSum;
             // PadLeft only pads. A checksum of 100 or more would make this field three characters
             // and shift the command length.
             chkSumDigits = chkSum.ToString().PadLeft(2, '0');
@@ -1606,12 +1606,12 @@ namespace CineStripScanner {
         private string getHighestStripNr(ref string[] fields, int nrFiles, string projID, string ext) {
             // find the highest strip number of the project and return the next one
             string nulls = "0000";
-            int base10, len;
+            int nextStripNo, len;
             string fileNameEnd = "";
             string numSN = "";
             string maxStripNo = nulls;
             int nrProjtoScan = 0;
-            base10 = 0;
+            nextStripNo = 0;
             for (int i = 0; i < nrFiles; i++) {
                 len = fields[i].Length;
                 // Assumes names shaped as four-character project id, four digits, dot and
@@ -1633,11 +1633,11 @@ namespace CineStripScanner {
                 maxStripNo = nulls;
             }
             else {
-                base10 = Convert.ToInt32(maxStripNo);
-                base10++;
+                nextStripNo = Convert.ToInt32(maxStripNo);
+                nextStripNo++;
                 // For example, 9999 + 1 gives "000010000", whose last four characters are "0000",
                 // so the number wraps.
-                numSN = nulls + Convert.ToString(base10).Trim();
+                numSN = nulls + Convert.ToString(nextStripNo).Trim();
                 len = numSN.Length;
                 maxStripNo = numSN.Substring(len - 4, 4);
             }
@@ -1818,7 +1818,7 @@ namespace CineStripScanner {
         }
 
         private void _twain32_AcquireCompleted(object sender, EventArgs e) {
-            string sI = "";
+            string stillToDo = "";
             try {
                 tBxMessages.Text = "";
                 if (!testScanActive) {
@@ -1827,8 +1827,8 @@ namespace CineStripScanner {
                     // do.
                     stripsAltreadyDone = actstripProcessedInt - startStripNoInt + 1;
                     stripsStillToDo = stripsToProcessInt - stripsAltreadyDone;
-                    sI = Convert.ToString(stripsStillToDo).Trim();
-                    tBxStillToDo.Text = sI;
+                    stillToDo = Convert.ToString(stripsStillToDo).Trim();
+                    tBxStillToDo.Text = stillToDo;
                     
                     useUSM = theParmFile.GetParmFieldAsString("useUSM");
                     if (useUSM.Contains("off")) {
@@ -1836,11 +1836,11 @@ namespace CineStripScanner {
                     }
                     if (sharpenFailed) {
                         tBxMessages.Text = cM.getMessage(4) + " " + actStripFileId + " " + cM.getConstant(107) +
-                                           " " + cM.getConstant(46) + sI;
+                                           " " + cM.getConstant(46) + stillToDo;
                     }
                     else {
                         tBxMessages.Text = cM.getMessage(4) + " " + actStripFileId + " " + cM.getConstant(48) +
-                                           " " + cM.getConstant(46) + sI;
+                                           " " + cM.getConstant(46) + stillToDo;
                     }
                     // time end
                     _endTime = calculateEndTime(stripsAltreadyDone, stripsStillToDo);

@@ -497,9 +497,9 @@ namespace CineStripScanner
         public int SetParmFieldFromString(string anEntryValue, string aFieldId)
         {
             int result = 0;
-            string working1 = "";
-            string working2 = "";
-            string mover = "";
+            string beforePair = "";
+            string afterPair = "";
+            string newPair = "";
             string worker = anEntryValue;
             string fieldIDStr = aFieldId.Trim() + "=";
 
@@ -525,19 +525,19 @@ namespace CineStripScanner
                         fieldPosTrigger = parmString.IndexOf(fieldIDStr);
                     }
 
-                    mover = fieldIDStr + worker.Trim() + ";";
+                    newPair = fieldIDStr + worker.Trim() + ";";
                     if (fieldPosTrigger < 0)
                     {
                         if (parmString.Trim().Length < 2)
                         {
-                            working1 = "";
+                            beforePair = "";
                             if (parmString.EndsWith(termination))
                             {
-                                working2 = parmString;
+                                afterPair = parmString;
                             }
                             else
                             {
-                                working2 = parmString.Trim() + termination;
+                                afterPair = parmString.Trim() + termination;
                             }
                         }
                         else
@@ -551,9 +551,9 @@ namespace CineStripScanner
                                 parmString = parmString.Trim() + termination;
                                 eosPos = parmString.Trim().LastIndexOf(termination);
                             }
-                            working2 = parmString.Substring(0, eosPos);
+                            afterPair = parmString.Substring(0, eosPos);
                         }
-                        parmString = mover + working2;
+                        parmString = newPair + afterPair;
                     }
                     else
                     {
@@ -561,9 +561,9 @@ namespace CineStripScanner
                         // Surrounding spaces are trimmed away.
                         fieldPos = parmString.IndexOf(";", fieldPosTrigger + 1);
 
-                        working1 = parmString.Substring(0, fieldPosTrigger).Trim();
-                        working2 = parmString.Substring(fieldPos + 1).Trim();
-                        parmString = working1 + mover + working2;
+                        beforePair = parmString.Substring(0, fieldPosTrigger).Trim();
+                        afterPair = parmString.Substring(fieldPos + 1).Trim();
+                        parmString = beforePair + newPair + afterPair;
                     }
                     result = parmString.Length;
                 }

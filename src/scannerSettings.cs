@@ -1806,7 +1806,7 @@ namespace CineStripScanner
 		
 		public void EvaluateTPUWidth(int selDim)
 		{
-			string _hlp = _cM.getConstant(127);
+			string _maxWidthCaption = _cM.getConstant(127);
 			float[] TPUInfoF = new float[] {0.0f, 0.0f};
 			if (!_theParent._testMIEnabled)
 			{
@@ -1826,7 +1826,7 @@ namespace CineStripScanner
 			_theParent.theParmFile.SetParmFieldFromFloat(_tpuWidthF, "tpuWidth");
 			_tpuWidth = _theParent.theParmFile.GetParmFieldAsString("tpuWidth");
 			lblTPUWidth.Text = _cM.getConstant(108);
-			lblMxTPUW.Text = _hlp + _tpuWidth.Trim();
+			lblMxTPUW.Text = _maxWidthCaption + _tpuWidth.Trim();
 		} // EvaluateTPUWidth
 	}
 }
