@@ -301,14 +301,12 @@ namespace CineStripScanner {
             if (theBaseFolder.Trim().Length < 1) {
                 String filmProjDirName = installationDirectory + bs + "FilmProjDir.txt";
                 try {
-                    int iLine = 0;
                     String aLine = "";
                     System.IO.StreamReader fileIn = new System.IO.StreamReader(filmProjDirName);
                     while ((aLine = fileIn.ReadLine()) != null) {
                         if (aLine.Trim().Length > 0) {
                             theBaseFolder = aLine;
                         }
-                        iLine++;
                     }
                     fileIn.Close();
                 }
@@ -432,7 +430,7 @@ namespace CineStripScanner {
             }
             theActVersion = actVersionNo + " - " + actYear + actMonth + actDay;
 
-            actVersion = " V " + theActVersion + "    © " + actYear + " R.Miller"; ;
+            actVersion = " V " + theActVersion + "    © " + actYear + " R.Miller";
 
             tBxStillToDo.Text = " ";
             tBxMessages.Text = " ";
@@ -656,7 +654,6 @@ namespace CineStripScanner {
         private void selectScannerToolStripMenuItem_Click(object sender, System.EventArgs e) {
             bool isOpen = false;
             bool isOpen2 = false;
-            bool isSelected = false;
             
             try {
                 isOpen = _twain.OpenDSM();
@@ -672,7 +669,7 @@ namespace CineStripScanner {
                     isOpen2 = _twain.CloseDataSource();
                     isOpen2 = _twain.OpenDataSource();
                     if (isOpen2) {
-                        isSelected = _twain.SelectSource();
+                        _twain.SelectSource();
                         useUSM = theParmFile.GetParmFieldAsString("useUSM");
                         if (useUSM.Contains("on")) {
                             if (is32Bit) {
@@ -886,12 +883,11 @@ namespace CineStripScanner {
             tpuWidthF = theParmFile.GetParmFieldAsInt32("tpuWidth");
 
             // topOfPage is always 0, so fromLeft equals stripFromLeft.
-            int topOfPage = (int)Convert.ToInt32(0);
-            int widthOfPage = (int)Convert.ToInt32(physicalWidth * inchToMM);
+            int topOfPage = 0;
 
             String negType = cM.getConstant(123);
             String posType = cM.getConstant(44);
-            float fromLeft = topOfPage + (float)imgFromLeftF;
+            float fromLeft = topOfPage + imgFromLeftF;
             imgXF = fromLeft;
             actualUnits = theParmFile.GetParmFieldAsString("units");
             if (actualUnits.Contains("mm")) {
@@ -1096,7 +1092,6 @@ namespace CineStripScanner {
         }
 
         private void btnPause_Click(object sender, System.EventArgs e) {
-            DateTime actDateTime = DateTime.Now;
             if (_scanStatus == 'A') {
                 _scanStatus = 'P';
                 btnResume.Select();
@@ -1113,7 +1108,6 @@ namespace CineStripScanner {
         /// makes the next startScanning call log instead of acquire.
         /// </summary>
         private void btnResume_Click(object sender, System.EventArgs e) {
-            DateTime actDateTime = DateTime.Now;
             if (_scanStatus == 'P') {
                 _scanStatus = 'R';
                 // actstripProcessedInt was already incremented after the last scan, so it names
@@ -1162,7 +1156,7 @@ namespace CineStripScanner {
         private void btnStart_Click(object sender, System.EventArgs e) {
             string  aMessage = "";
             int nrFiles = 0;
-            int len, subStart, subLen;
+            int subStart, subLen;
             string lastFileName = " ";
             string actFileName = " ";
             string providedInput = nulls;
@@ -1195,10 +1189,8 @@ namespace CineStripScanner {
                 }
                 else {
                     actFileName = fieldArray[nrFiles - 1];
-                    len = actFileName.Length;
                     int j = actFileName.LastIndexOf(".");
-                    int i = j - 4;
-                    subStart = i;
+                    subStart = j - 4;
                     subLen = 4;
                     // Takes the four characters before the last dot of the alphabetically last
                     // file. For example, "...\ABCD0042.BMP" gives "0042".
@@ -1430,11 +1422,6 @@ namespace CineStripScanner {
             int digit;
             double uncorrectedTime;
 
-            double xcorr = (double) correction;
-            double cyclesF = cycles*4;
-
-            int singleCycles = singleCycle;
-
             string theMode, theDirect;
             
             // Zero-padded to four characters. Values of 10000 or more are not truncated and would
@@ -1462,13 +1449,13 @@ namespace CineStripScanner {
 
             // transport time in ms: cycles * (delay + single cycle time),
             // reduced by the correction when it is large enough
-            uncorrectedTime = cycles * ((double)delay + (double)singleCycles);
+            uncorrectedTime = cycles * ((double)delay + (double)singleCycle);
 
             // With delay 12 and singleCycle 100, one cycle counts 112 ms. 4 cycles give 448 ms,
             // which is not above correction + 5 = 1005, so it stays 448. 20 cycles give 2240 ms,
             // which is above 1005, so transportTime becomes 2240 - 1000 = 1240.
             if (uncorrectedTime > (correction + 5)) {
-                transportTime = (int)(uncorrectedTime - (double)xcorr);
+                transportTime = (int)(uncorrectedTime - correction);
             }
             else {
                 transportTime = (int)(uncorrectedTime);
@@ -1935,9 +1922,9 @@ namespace CineStripScanner {
                     imgOffset = (int)Math.Round((pBxStrip.Width - compImgWidth) / 2);
                     // stripNoFrames + 2 * stripOverlapFrames of zero divides a double by zero and
                     // yields infinity. It does not throw.
-                    comprFrameLength = (double)(compImgWidth / (stripNoFrames + 2 * stripOverlapFrames));
-                    brdrXleft = imgOffset + (int)Math.Round((double)stripOverlapFrames * comprFrameLength);
-                    brdrXright = brdrXleft + (int)Math.Round((double)stripNoFrames * comprFrameLength);
+                    comprFrameLength = compImgWidth / (stripNoFrames + 2 * stripOverlapFrames);
+                    brdrXleft = imgOffset + (int)Math.Round(stripOverlapFrames * comprFrameLength);
+                    brdrXright = brdrXleft + (int)Math.Round(stripNoFrames * comprFrameLength);
                     compressionRectangle = new Rectangle(imgOffset, 0,
                         (int)(compImgWidth), pBxStrip.Height);
                     pBxGraphics.Clear(backColor);
@@ -2023,7 +2010,6 @@ namespace CineStripScanner {
 
         private void _twain32_AcquireError(object sender, Twain32.AcquireErrorEventArgs e) {
             try {
-                string anError = e.ToString();
                 tBxMessages.Text = cM.getMessage(37);
                 _actualTime = DateTime.Now;
                 lBxProgress.Items.Insert(0, (_actualTime + "  -     " + cM.getConstant(100)));
@@ -2041,12 +2027,12 @@ namespace CineStripScanner {
             try {
                 // Bit 0x04 of the TWAIN state decides _isEnable. The final assignment alone sets
                 // the same value the if-block does.
-                if ((((int)e.TwainState) & (int)0x04) == 0) {
+                if ((((int)e.TwainState) & 0x04) == 0) {
                     if (_isEnable) {
                         _isEnable = false;
                     }
                 }
-                _isEnable = ((((int)e.TwainState) & (int)0x04) != 0);
+                _isEnable = ((((int)e.TwainState) & 0x04) != 0);
             }
             catch (Exception ex) {
                 MessageBox.Show("2253 TwainStateChanged " + ex.Message, "CineStripScanner",

@@ -65,7 +65,6 @@ namespace CineStripScanner
             string fractPart = "";
             float intPartValue = 0;
             float fractPartValue = 0;
-            int fractPartLength = 0;
             // The leading "0" keeps an empty input or ".5" parseable. Because of it, "0" + ".5"
             // puts the separator at index 1, not 0. A minus sign is taken off here and put back at
             // the end, so "-1.5" gives -1.5.
@@ -85,7 +84,6 @@ namespace CineStripScanner
                 fractPart = worker.Substring(decimalCharacterPosition + 1);
                 fractPart = fractPart + "0000";
                 fractPart = fractPart.Substring(0, 4);
-                fractPartLength = fractPart.Length;
                 intPartValue = (float)Convert.ToDouble(intPart);
                 fractPartValue = (float)Convert.ToDouble(fractPart);
                 fractPartValue = fractPartValue / 10000;
@@ -242,8 +240,6 @@ namespace CineStripScanner
             int fieldPos = 0;
             int fieldEnd = 0;
             int decPosComma = 0;
-            int decPosDot = 0;
-            int scPos = 0;
 
             if (parmString == null)
             {
@@ -273,8 +269,6 @@ namespace CineStripScanner
                 }
             }
             decPosComma = result.IndexOf(CineStripScanner.decSep);
-            decPosDot = result.IndexOf('.');
-            scPos = result.IndexOf(';');
 
             if (CineStripScanner.decSep == ".")
             {
@@ -500,7 +494,6 @@ namespace CineStripScanner
             string beforePair = "";
             string afterPair = "";
             string newPair = "";
-            string worker = anEntryValue;
             string fieldIDStr = aFieldId.Trim() + "=";
 
             // avoid writing empty character
@@ -525,7 +518,7 @@ namespace CineStripScanner
                         fieldPosTrigger = parmString.IndexOf(fieldIDStr);
                     }
 
-                    newPair = fieldIDStr + worker.Trim() + ";";
+                    newPair = fieldIDStr + anEntryValue.Trim() + ";";
                     if (fieldPosTrigger < 0)
                     {
                         if (parmString.Trim().Length < 2)

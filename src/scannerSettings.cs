@@ -1519,7 +1519,7 @@ namespace CineStripScanner
 			testOK = testInput(tBxOverlapFrames.Text.Trim(), 1, 3);
 			if (testOK)
 			{
-				_stripOverlapFrames = tBxOverlapFrames.Text.Trim().Trim();
+				_stripOverlapFrames = tBxOverlapFrames.Text.Trim();
 				_selOverlapFrames = Convert.ToInt32(_stripOverlapFrames);
 			} else
 			{
@@ -1544,7 +1544,7 @@ namespace CineStripScanner
 			testOK = testInput(tBxJpgQ.Text, 0, 100);
 			if (testOK)
 			{
-				_selectedJpgQuality = tBxJpgQ.Text.Trim().Trim();
+				_selectedJpgQuality = tBxJpgQ.Text.Trim();
 				_selJpgQualOfStrip = Convert.ToInt32(_selectedJpgQuality.Trim());
 			} else
 			{
@@ -1564,7 +1564,7 @@ namespace CineStripScanner
 			testOK = testInput(tbxRadius.Text, 0.0, 10.0);
 			if (testOK)
 			{
-				_usmRadius = tbxRadius.Text.Trim().Trim();
+				_usmRadius = tbxRadius.Text.Trim();
 			}
 			// write to ini
 			_theParent.theParmFile.SetParmFieldFromString(_usmRadius, "usmRadius");
@@ -1578,7 +1578,7 @@ namespace CineStripScanner
 			testOK = testInput(tbxContrast.Text, 0.0, 10.0);
 			if (testOK)
 			{
-				_usmContrast = tbxContrast.Text.Trim().Trim();
+				_usmContrast = tbxContrast.Text.Trim();
 			}
 			// write to ini
 			_theParent.theParmFile.SetParmFieldFromString(_usmContrast, "usmContrast");
@@ -1592,7 +1592,7 @@ namespace CineStripScanner
 			testOK = testInput(tbxThreshold.Text, 0.0, 10.0);
 			if (testOK)
 			{
-				_usmThreshold = tbxThreshold.Text.Trim().Trim();
+				_usmThreshold = tbxThreshold.Text.Trim();
 			}
 			// write to ini
 			_theParent.theParmFile.SetParmFieldFromString(_usmThreshold, "usmThreshold");
@@ -1618,7 +1618,7 @@ namespace CineStripScanner
 			
 			if (testOK)
 			{
-				_selectedTPUWidth = tBxTPUWidth.Text.Trim().Trim();
+				_selectedTPUWidth = tBxTPUWidth.Text.Trim();
 				_selectedTPUWidthD = Convert.ToDouble(_selectedTPUWidth.Trim());
 			} else
 			{
@@ -1656,7 +1656,7 @@ namespace CineStripScanner
 			
 			if (testOK)
 			{
-				_stripFromTop = tBxFromTop.Text.Trim().Trim();
+				_stripFromTop = tBxFromTop.Text.Trim();
 				_selStripFromTop = Convert.ToDouble(_stripFromTop.Trim());
 			} else
 			{
@@ -1694,7 +1694,7 @@ namespace CineStripScanner
 			
 			if (testOK)
 			{
-				_stripFromLeft = tBxFromLeft.Text.Trim().Trim();
+				_stripFromLeft = tBxFromLeft.Text.Trim();
 				_selStripFromLeft = Convert.ToDouble(_stripFromLeft.Trim());
 			} else
 			{
@@ -1758,7 +1758,7 @@ namespace CineStripScanner
 			
 			if (testOK)
 			{
-				_stripHeight = tBxStripHeight.Text.Trim().Trim();
+				_stripHeight = tBxStripHeight.Text.Trim();
 				_selStripHeightDouble = Convert.ToDouble(_stripHeight.Trim());
 			} else
 			{
