@@ -1592,7 +1592,6 @@ namespace CineStripScanner {
         /// </summary>
         private string getHighestStripNr(ref string[] fields, int nrFiles, string projID, string ext) {
             // find the highest strip number of the project and return the next one
-            string nulls = "0000";
             int nextStripNo, len;
             string fileNameEnd = "";
             string numSN = "";
@@ -1747,7 +1746,6 @@ namespace CineStripScanner {
         /// four digits, so 12345 becomes "2345".
         /// </summary>
         private void prepareTargetFileName(int loopNr, string rootURL) {
-            string nulls = "0000";
             string ext = "." + stripFileNameExt;
 
             string num4Digit = Convert.ToString(loopNr);

@@ -278,7 +278,7 @@ namespace CineStripScanner
 			// enable dynamic transformation of MM to INCH
 			for (int z2 = 0; z2 < 5; z2++)
 			{
-				 _availStripHeightInchF[z2] = _availStripHeightMMF[z2] * 0.03937f;
+				 _availStripHeightInchF[z2] = _availStripHeightMMF[z2] * mmToInch;
 				 _availStripHeightInch[z2] = Convert.ToString(_availStripHeightInchF[z2]);
 			}
 			
@@ -540,7 +540,7 @@ namespace CineStripScanner
 				_selStripLengthDouble = stripLength;
 			} else
 			{
-				_selStripLengthDouble = stripLength * 0.03937000036239624;
+				_selStripLengthDouble = stripLength * mmToInch;
 			}
 			stripLengthS = Convert.ToString(_selStripLengthDouble);
 			if (stripLengthS.Length == 0)
