@@ -52,8 +52,8 @@ namespace CineStripScanner
             string wrk = "";
             string worker;
             string readLine = "";
-            int maxFixed = 0;
-            int maxTotal = 0;
+            int noConstants = 0;
+            int noMessages = 0;
             int offset = 2; // when compared item looks like CXXX
             int dqStart = 7;
             int dqEnd = 0;
@@ -78,11 +78,11 @@ namespace CineStripScanner
                         worker = readLine;
                         if (worker.StartsWith("C"))
                         {
-                            maxFixed++;
+                            noConstants++;
                         }
                         if (worker.StartsWith("M"))
                         {
-                            maxTotal++;
+                            noMessages++;
                         }
                     }
                 }
@@ -96,8 +96,8 @@ namespace CineStripScanner
             {
             }
 
-            allMessages = new String[maxTotal];
-            allConstants = new String[maxFixed];
+            allMessages = new String[noMessages];
+            allConstants = new String[noConstants];
             
             file = new StreamReader(aPath);
             try
